@@ -4,6 +4,8 @@ using System.Windows.Input;
 using System.Windows.Controls;
 using System.Windows.Media;
 using Toolbox;
+using CSLogger;
+using ExportPSPTabDll;
 
 using AddonManagerLib;
 

@@ -95,7 +95,7 @@ namespace ExportWebTabDll
                 bi.EndInit();
 
                 ThumbImg = bi; 
-                OnPropertyChanged("SrcSourcePath");
+                OnPropertyChanged("StrSourcePath");
             }
         }
 

@@ -1,5 +1,5 @@
 // Stand-in for the native add-on manager engine, which is not in the repository: the add-on lists
-// of the Advanced Formats and HD Formats tabs, and the web account service.
+// of the Advanced Formats and HD Formats tabs, and a plain stand-in for the web account service.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -123,5 +123,42 @@ namespace AddonManagerLib
         /// with the add-on's own estimate once the add-ons are loaded.
         /// </summary>
         public void GetTalmedorEstSize(uint nIndex, out float fSize) { fSize = 0; }
+    }
+
+    public interface MVExportWebTab
+    {
+        void LoginAccount(string sEmail, string sPassword, out bool bSuccess);
+        void GetLastError(out int nError);
+        void CreateAccount(string sEmail, string sPassword, out bool bSuccess);
+    }
+
+    /// <summary>
+    /// Plain stand-in for the web account service: the accounts signed up through it are kept in
+    /// memory, and signing in succeeds only with the e-mail and password of one of them.
+    /// </summary>
+    public class MVExportWebTabClass : MVExportWebTab
+    {
+        /// <summary>The service's code for a wrong e-mail or password.</summary>
+        private const int EMAIL_PASSWORD_ERROR = 17;
+
+        private readonly Dictionary<string, string> m_accounts = new Dictionary<string, string>();
+        private int m_nLastError;
+
+        /// <summary>Fails for an e-mail that already has an account.</summary>
+        public void CreateAccount(string sEmail, string sPassword, out bool bSuccess)
+        {
+            bSuccess = !m_accounts.ContainsKey(sEmail);
+            if (bSuccess)
+                m_accounts.Add(sEmail, sPassword);
+        }
+
+        public void LoginAccount(string sEmail, string sPassword, out bool bSuccess)
+        {
+            string sKnownPassword;
+            bSuccess = m_accounts.TryGetValue(sEmail, out sKnownPassword) && sKnownPassword == sPassword;
+            m_nLastError = bSuccess ? 0 : EMAIL_PASSWORD_ERROR;
+        }
+
+        public void GetLastError(out int nError) { nError = m_nLastError; }
     }
 }
