@@ -548,7 +548,7 @@ namespace ImportCamcorderDll
 			System.Windows.Media.GeneralTransform gTransform = PreviewVideoGrid.TransformToAncestor( this );
 			Point pTransform = gTransform.Transform(new Point(0, 0));
 			
-			Point	pDPI = Toolbox.Utils.GetDPI(this);
+			Point	pDPI = CSLogger.Utils.GetDPI(this);
 			// WPF layout uses 96-dpi units while the native preview window needs device pixels. At
 			// 144 dpi the scale is 1.5, so a 400-unit-wide grid becomes 600 pixels.
 			double	scaleX = pDPI.X / 96;
@@ -1238,7 +1238,7 @@ namespace ImportCamcorderDll
             
 			Point scrPt = this.gridMainLayout.PointToScreen( new Point(0,0) );
 			
-			Point pointDPI = Toolbox.Utils.GetDPI(this);
+			Point pointDPI = CSLogger.Utils.GetDPI(this);
 			double	scaleX = pointDPI.X / 96;
 			double	scaleY = pointDPI.Y / 96;
 
