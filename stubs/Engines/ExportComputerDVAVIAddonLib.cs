@@ -4,41 +4,19 @@ using EngineStandIns;
 
 namespace ExportComputerDVAVIAddonLib
 {
-    public interface MVExportComputerDVAVIAddon
+    public interface MVExportComputerDVAVIAddon : IExportSettings, IAspectSettings
     {
         void GetAudioFormatChannel(out uint nChannels);
         void GetAudioFormatSampleRate(out uint nSampleRate);
         void GetAudioSampleRateAt(uint nIndex, out string sRate);
         void GetAudioSampleRateCount(out uint nCount);
         void GetDVType(out uint nDVType);
-        void GetDefaultHeight169(out uint nHeight);
-        void GetDefaultHeight43(out uint nHeight);
         void GetDefaultSelectedAudioSampleRate(out uint nIndex);
         void GetDefaultSelectedVideoFrameRate(out uint nIndex);
-        void GetDefaultSelectedVideoSize(out uint nIndex);
-        void GetDefaultWidth169(out uint nWidth);
-        void GetDefaultWidth43(out uint nWidth);
-        void GetEstimateFileSize(out float fSize);
-        void GetSaveSettingsFile(out string sPath);
         void GetSelectedAudioSampleRate(out uint nIndex);
-        void GetSelectedVideoSize(out uint nIndex);
-        void GetTalmedorExtension(out string sExtension);
-        void GetVideoFormatFrameRate(out float fFrameRate);
-        void GetVideoFormatHeight(out uint nHeight);
-        void GetVideoFormatWidth(out uint nWidth);
-        void GetVideoSizeAt(uint nIndex, out string sSize);
-        void GetVideoSizeCount(out uint nCount);
-        void InitSaveSettings();
-        void LoadAdvancedSetting();
-        void LogUsageProfile(uint nTalmedorCount, string sFilePath);
         void SaveAdvancedSetting();
-        void SetAspectRatioType(uint nType);
         void SetDVType(uint nDVType);
         void SetSelectedAudioSampleRate(uint nIndex);
-        void SetSelectedVideoSize(uint nIndex);
-        void SetTotalTalmedorDuration(float fDuration);
-        void SetVideoFormatHeight(uint nHeight);
-        void SetVideoFormatWidth(uint nWidth);
         void StoreSaveSettings();
     }
 

@@ -4,24 +4,9 @@ using EngineStandIns;
 
 namespace ExportHDMOVAddonLib
 {
-    public interface MVExportHDMOVAddon
+    public interface MVExportHDMOVAddon : IExportSettings
     {
-        void GetDefaultSelectedVideoSize(out uint nIndex);
-        void GetEstimateFileSize(out float fSize);
-        void GetSaveSettingsFile(out string sPath);
-        void GetSelectedVideoSize(out uint nIndex);
-        void GetTalmedorExtension(out string sExtension);
-        void GetVideoFormatFrameRate(out float fFrameRate);
-        void GetVideoFormatHeight(out uint nHeight);
-        void GetVideoFormatWidth(out uint nWidth);
-        void GetVideoSizeAt(uint nIndex, out string sSize);
-        void GetVideoSizeCount(out uint nCount);
-        void InitSaveSettings();
-        void LoadAdvancedSetting();
-        void LogUsageProfile(uint nTalmedorCount, string sFilePath);
         void SaveAdvancedSetting();
-        void SetSelectedVideoSize(uint nIndex);
-        void SetTotalTalmedorDuration(float fDuration);
         void StoreSaveSettings();
     }
 

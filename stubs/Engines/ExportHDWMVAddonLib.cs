@@ -4,40 +4,9 @@ using EngineStandIns;
 
 namespace ExportHDWMVAddonLib
 {
-    public interface IMVExportHDWMVAddon
+    public interface IMVExportHDWMVAddon : ICompressorSettings
     {
-        void GetAudioCompressorAt(uint nIndex, out string sName);
-        void GetAudioCompressorCount(out uint nCount);
-        void GetAudioFormatAt(uint nIndex, out string sFormat);
-        void GetAudioFormatCount(out uint nCount);
-        void GetAudioFormatDescription(out string sDescription);
-        void GetDefaultSelectedAudioCompressor(out uint nIndex);
-        void GetDefaultSelectedAudioFormat(out uint nIndex);
-        void GetDefaultSelectedVideoCompressor(out uint nIndex);
-        void GetDefaultSelectedVideoSize(out uint nIndex);
-        void GetEstimateFileSize(out float fSize);
-        void GetSaveSettingsFile(out string sPath);
-        void GetSelectedAudioCompressor(out uint nIndex);
-        void GetSelectedAudioFormat(out uint nIndex);
-        void GetSelectedVideoCompressor(out uint nIndex);
-        void GetSelectedVideoSize(out uint nIndex);
-        void GetTalmedorExtension(out string sExtension);
-        void GetVideoCompressorAt(uint nIndex, out string sName);
-        void GetVideoCompressorCount(out uint nCount);
-        void GetVideoFormatFrameRate(out float fFrameRate);
-        void GetVideoFormatHeight(out uint nHeight);
-        void GetVideoFormatWidth(out uint nWidth);
-        void GetVideoSizeAt(uint nIndex, out string sSize);
-        void GetVideoSizeCount(out uint nCount);
-        void InitSaveSettings();
-        void LoadAdvancedSetting();
-        void LogUsageProfile(uint nTalmedorCount, string sFilePath);
         void SaveAdvancedSetting();
-        void SetSelectedAudioCompressor(uint nIndex);
-        void SetSelectedAudioFormat(uint nIndex);
-        void SetSelectedVideoCompressor(uint nIndex);
-        void SetSelectedVideoSize(uint nIndex);
-        void SetTotalTalmedorDuration(float fDuration);
         void StoreSaveSettings();
     }
 

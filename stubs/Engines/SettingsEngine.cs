@@ -8,6 +8,59 @@ using System.Linq;
 
 namespace EngineStandIns
 {
+    /// <summary>The members every settings engine's interface has.</summary>
+    public interface IExportSettings
+    {
+        void GetDefaultSelectedVideoSize(out uint nIndex);
+        void GetEstimateFileSize(out float fSize);
+        void GetSaveSettingsFile(out string sPath);
+        void GetSelectedVideoSize(out uint nIndex);
+        void GetTalmedorExtension(out string sExtension);
+        void GetVideoFormatFrameRate(out float fFrameRate);
+        void GetVideoFormatHeight(out uint nHeight);
+        void GetVideoFormatWidth(out uint nWidth);
+        void GetVideoSizeAt(uint nIndex, out string sSize);
+        void GetVideoSizeCount(out uint nCount);
+        void InitSaveSettings();
+        void LoadAdvancedSetting();
+        void LogUsageProfile(uint nTalmedorCount, string sFilePath);
+        void SetSelectedVideoSize(uint nIndex);
+        void SetTotalTalmedorDuration(float fDuration);
+    }
+
+    /// <summary>The video and audio compressors and audio formats of the WMV engines.</summary>
+    public interface ICompressorSettings : IExportSettings
+    {
+        void GetAudioCompressorAt(uint nIndex, out string sName);
+        void GetAudioCompressorCount(out uint nCount);
+        void GetAudioFormatAt(uint nIndex, out string sFormat);
+        void GetAudioFormatCount(out uint nCount);
+        void GetAudioFormatDescription(out string sDescription);
+        void GetDefaultSelectedAudioCompressor(out uint nIndex);
+        void GetDefaultSelectedAudioFormat(out uint nIndex);
+        void GetDefaultSelectedVideoCompressor(out uint nIndex);
+        void GetSelectedAudioCompressor(out uint nIndex);
+        void GetSelectedAudioFormat(out uint nIndex);
+        void GetSelectedVideoCompressor(out uint nIndex);
+        void GetVideoCompressorAt(uint nIndex, out string sName);
+        void GetVideoCompressorCount(out uint nCount);
+        void SetSelectedAudioCompressor(uint nIndex);
+        void SetSelectedAudioFormat(uint nIndex);
+        void SetSelectedVideoCompressor(uint nIndex);
+    }
+
+    /// <summary>The 4:3 and 16:9 default frame sizes.</summary>
+    public interface IAspectSettings
+    {
+        void SetAspectRatioType(uint nType);
+        void GetDefaultWidth43(out uint nWidth);
+        void GetDefaultHeight43(out uint nHeight);
+        void GetDefaultWidth169(out uint nWidth);
+        void GetDefaultHeight169(out uint nHeight);
+        void SetVideoFormatWidth(uint nWidth);
+        void SetVideoFormatHeight(uint nHeight);
+    }
+
     /// <summary>
     /// The state every settings engine shares. Each engine class fills the lists with its
     /// format's choices; the first entry of a list is its default.
