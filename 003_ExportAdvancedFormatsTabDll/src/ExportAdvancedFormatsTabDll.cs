@@ -596,7 +596,9 @@ namespace ExportAdvancedFormatsTabDll
         /// <summary>
         /// Ticks run in order. The first runs InitEngine. Each later one loads one addon, keeping
         /// the UI responsive. Once all are loaded, the first item is selected. One last tick pushes
-        /// settings, sizes and aspect info to every plugin and does not restart the timer.
+        /// settings, sizes and aspect info to every plugin, turns off the rows of disabled addons
+        /// (ticks run after the list's layout, so every row has its container) and does not
+        /// restart the timer.
         /// </summary>
         private void UpdateTimer(object sender, EventArgs e)
         {
@@ -610,6 +612,8 @@ namespace ExportAdvancedFormatsTabDll
                 UpdateEstSize();
 
                 UpdateAspectRatioMessage();
+
+                UpdateDisableOptions();
 
                 this.Cursor = Cursors.Arrow;
                 return;

@@ -232,8 +232,9 @@ namespace ExportHDFormatsTabDll
         }
         /// <summary>
         /// Two-pass start. On the first tick the add-ons are loaded and the timer is restarted. On
-        /// the second tick the stored duration and aspect ratio are pushed into them and their
-        /// settings are refreshed. The timer is stopped first so a slow load cannot overlap a later
+        /// the second tick the stored duration and aspect ratio are pushed into them, their
+        /// settings are refreshed and the rows of disabled add-ons are turned off (the list has been
+        /// laid out by then). The timer is stopped first so a slow load cannot overlap a later
         /// tick.
         /// </summary>
         private void UpdateTimer(Object sender, System.EventArgs e)
@@ -246,6 +247,7 @@ namespace ExportHDFormatsTabDll
                 UpdateOptionUIs();
                 UpdateEstSize();
                 UpdateAspectRatioMessage();
+                UpdateDisableOptions();
                 this.Cursor = Cursors.Arrow;
             }
             else
