@@ -25,6 +25,12 @@ namespace EngineStandIns
         /// <summary>The folder the files are exported to, or null when there is none.</summary>
         protected abstract string Destination { get; }
 
+        /// <summary>Whether the device is there: by default, whether there is a destination.</summary>
+        protected virtual bool DeviceThere
+        {
+            get { return Destination != null; }
+        }
+
         /// <summary>The folders an environment variable lists, those that exist.</summary>
         protected static List<string> FoldersFromSetting(string sVariable)
         {
@@ -44,9 +50,10 @@ namespace EngineStandIns
             get { return (long)(m_fDuration * 1000000 / 8); }
         }
 
+        /// <summary>The bytes of the added files that exist; StartExport reports the others.</summary>
         protected long AddedFilesSize
         {
-            get { return m_files.Sum(sFile => new FileInfo(sFile).Length); }
+            get { return m_files.Where(File.Exists).Sum(sFile => new FileInfo(sFile).Length); }
         }
 
         public void CheckCuda(out uint nCuda) { nCuda = 0; }
@@ -57,7 +64,7 @@ namespace EngineStandIns
         public void GetTalmedorExtension(out string sExtension) { sExtension = ".mp4"; }
 
         /// <summary>Bit 0 is set while the device is there.</summary>
-        public void GetAddonFlag(out uint nFlag) { nFlag = Destination != null ? 1u : 0u; }
+        public void GetAddonFlag(out uint nFlag) { nFlag = DeviceThere ? 1u : 0u; }
 
         /// <summary>Where the host renders the movie files before they are exported.</summary>
         public string GetSaveFolder()

@@ -46,6 +46,12 @@ namespace ExportPSPTabLib
             get { return m_sDrive; }
         }
 
+        /// <summary>A card drive is there, whether or not a save has chosen one.</summary>
+        protected override bool DeviceThere
+        {
+            get { return FoldersFromSetting("STANDIN_PSP_DRIVES").Count > 0; }
+        }
+
         public void EnumDrives() { m_drives = FoldersFromSetting("STANDIN_PSP_DRIVES"); }
         public uint GetDrivesCount() { return (uint)m_drives.Count; }
         public string GetDriveAt(uint nIndex) { return m_drives[(int)nIndex]; }

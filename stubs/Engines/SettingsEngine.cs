@@ -106,7 +106,21 @@ namespace EngineStandIns
         public void GetVideoSizeCount(out uint nCount) { nCount = (uint)m_sizes.Count; }
         public void GetVideoSizeAt(uint nIndex, out string sSize) { sSize = m_sizes[(int)nIndex].Label; }
         public void GetSelectedVideoSize(out uint nIndex) { nIndex = m_nSize; }
-        public void GetDefaultSelectedVideoSize(out uint nIndex) { nIndex = 0; }
+
+        /// <summary>The entry of the current aspect's default frame (type 1 is 16:9), else 0.</summary>
+        public void GetDefaultSelectedVideoSize(out uint nIndex)
+        {
+            (uint Width, uint Height) frame = m_nAspectRatioType == 1 ? m_default169 : m_default43;
+            nIndex = (uint)Math.Max(0, m_sizes.FindIndex(size => size.Width == frame.Width && size.Height == frame.Height));
+        }
+
+        /// <summary>A frame set that matches a size entry selects that entry.</summary>
+        private void FollowFrame()
+        {
+            int nIndex = m_sizes.FindIndex(size => size.Width == m_nWidth && size.Height == m_nHeight);
+            if (nIndex >= 0)
+                m_nSize = (uint)nIndex;
+        }
 
         /// <summary>Selecting a size sets the frame width and height it stands for.</summary>
         public void SetSelectedVideoSize(uint nIndex)
@@ -168,8 +182,8 @@ namespace EngineStandIns
 
         public void GetVideoFormatWidth(out uint nWidth) { nWidth = m_nWidth; }
         public void GetVideoFormatHeight(out uint nHeight) { nHeight = m_nHeight; }
-        public void SetVideoFormatWidth(uint nWidth) { m_nWidth = nWidth; }
-        public void SetVideoFormatHeight(uint nHeight) { m_nHeight = nHeight; }
+        public void SetVideoFormatWidth(uint nWidth) { m_nWidth = nWidth; FollowFrame(); }
+        public void SetVideoFormatHeight(uint nHeight) { m_nHeight = nHeight; FollowFrame(); }
         public void GetVideoFormatFrameRate(out float fFrameRate) { fFrameRate = m_frameRates[(int)m_nFrameRate].Fps; }
         public void GetAudioFormatSampleRate(out uint nSampleRate) { nSampleRate = AudioFormat.SampleRate; }
         public void GetAudioFormatChannel(out uint nChannels) { nChannels = AudioFormat.Channels; }
@@ -182,10 +196,16 @@ namespace EngineStandIns
 
         public void SetTotalTalmedorDuration(float fDuration) { m_fDuration = fDuration; }
 
-        /// <summary>Bytes for the duration last set, in seconds, at the selected bit rates.</summary>
+        /// <summary>
+        /// Bytes for the duration last set, in seconds, at the selected bit rates; the video bit
+        /// rate is for the lists' first size and rate and scales with the frame's pixels a second.
+        /// </summary>
         public void GetEstimateFileSize(out float fSize)
         {
-            fSize = ((float)m_videoCompressors[(int)m_nVideoCompressor].BitRate + AudioFormat.BitRate) / 8 * m_fDuration;
+            float fFrameRate;
+            GetVideoFormatFrameRate(out fFrameRate);
+            float fScale = (float)m_nWidth * m_nHeight * fFrameRate / ((float)m_sizes[0].Width * m_sizes[0].Height * m_frameRates[0].Fps);
+            fSize = ((float)m_videoCompressors[(int)m_nVideoCompressor].BitRate * fScale + AudioFormat.BitRate) / 8 * m_fDuration;
         }
 
         public void GetTalmedorExtension(out string sExtension) { sExtension = m_sExtension; }
@@ -224,7 +244,9 @@ namespace EngineStandIns
         {
             m_nAudioCompressor = m_nAudioFormat = m_nVideoCompressor = m_nFrameRate = 0;
             m_nDVType = 1;
-            SetSelectedVideoSize(0);
+            uint nSize;
+            GetDefaultSelectedVideoSize(out nSize);
+            SetSelectedVideoSize(nSize);
             LoadAdvancedSetting();
         }
 

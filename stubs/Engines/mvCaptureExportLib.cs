@@ -80,7 +80,6 @@ namespace mvCaptureExportLib
         private readonly Dictionary<string, string[]> m_videoDevices;
         private readonly List<string> m_audioDevices;
         private readonly Queue<_MVCAPTURE_EVENT> m_events = new Queue<_MVCAPTURE_EVENT>();
-        private readonly Dictionary<string, TimeSpan> m_clips = new Dictionary<string, TimeSpan>();
         private readonly Stopwatch m_capture = new Stopwatch();
         private string[] m_flags;
         private string m_sVideoDevice, m_sAudioDevice, m_sCaptureFile;
@@ -132,8 +131,11 @@ namespace mvCaptureExportLib
             nIsPAL = Flag("pal");
         }
 
+        /// <summary>A running capture is ended first, as StopCapture ends it.</summary>
         public void Cleanup()
         {
+            if (m_capture.IsRunning)
+                StopCapture(1);
             m_capture.Reset();
             m_sVideoDevice = null;
             m_flags = null;
@@ -167,13 +169,15 @@ namespace mvCaptureExportLib
                 SetControlMode(state);
         }
 
-        public void PlayDevice() { Transport(_MVCONTROL_STATE.MVC_CONTROL_STATE_PLAY); }
-        public void PauseDevice() { Transport(_MVCONTROL_STATE.MVC_CONTROL_STATE_PAUSE); }
+        // The states name the icon the Play button shows: while the tape plays it shows pause,
+        // and while the tape is paused (or stepped a frame back) it shows play.
+        public void PlayDevice() { Transport(_MVCONTROL_STATE.MVC_CONTROL_STATE_PAUSE); }
+        public void PauseDevice() { Transport(_MVCONTROL_STATE.MVC_CONTROL_STATE_PLAY); }
         public void StopDevice() { Transport(_MVCONTROL_STATE.MVC_CONTROL_STATE_STOP); }
         public void FastForwardDevice() { Transport(_MVCONTROL_STATE.MVC_CONTROL_STATUS_FF); }
         public void FastRewindDevice() { Transport(_MVCONTROL_STATE.MVC_CONTROL_STATUS_REW); }
         public void StepForwardDevice() { Transport(_MVCONTROL_STATE.MVC_CONTROL_STATUS_STEPFORWARD); }
-        public void StepRewindDevice() { Transport(_MVCONTROL_STATE.MVC_CONTROL_STATE_PAUSE); }
+        public void StepRewindDevice() { Transport(_MVCONTROL_STATE.MVC_CONTROL_STATE_PLAY); }
 
         public _MVCONTROL_STATE GetControlMode() { return m_state; }
 
@@ -196,16 +200,15 @@ namespace mvCaptureExportLib
         public void StopCapture(int nWait)
         {
             m_capture.Stop();
-            m_clips[m_sCaptureFile] = m_capture.Elapsed;
             File.WriteAllText(m_sCaptureFile, m_sVideoDevice + " " + FormatTime(m_capture.Elapsed));
         }
 
         public string GetCurrentDevicePosText() { return FormatTime(m_capture.Elapsed); }
 
+        /// <summary>The duration a capture wrote at the end of its file, so any engine object reads it.</summary>
         public string GetClipDurationText(string sFile)
         {
-            TimeSpan duration;
-            return m_clips.TryGetValue(sFile, out duration) ? FormatTime(duration) : "";
+            return File.Exists(sFile) ? File.ReadAllText(sFile).Split(' ').Last() : "";
         }
 
         /// <summary>Writes a blank bitmap of the given size.</summary>
