@@ -5,6 +5,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Interop;
 using System.Windows.Media;
 using AddonManagerLib;
 using ExportWebTabDll;
@@ -14,19 +15,25 @@ namespace Host
 {
     /// <summary>
     /// Does the host's part: the application resources the parts read, a dialog with the four
-    /// export tabs, the host's save sequence on the selected tab, and the import and web dialogs.
+    /// export tabs and the mobile WMV add-on, the host's save sequence on the selected tab, the
+    /// device changes the memory card tab listens for, and the import and web dialogs.
     /// </summary>
     public class HostDialog : Toolbox.Dialog
     {
         private const string PRODUCT_NAME = "Host example";
         private const float TOTAL_DURATION = 60;
         private const int ASPECT_16_9 = 1;
+        private const int WM_DEVICECHANGE = 0x0219;
 
         private readonly string[] m_files;
         private readonly string m_sSaveFolder = Path.Combine(Path.GetTempPath(), "HostExample");
         private readonly MVExportWebTab m_webEngine = new MVExportWebTabClass();
         private readonly TabControl m_tabs = new TabControl();
         private readonly TextBlock m_result = new TextBlock();
+        private readonly ExportPSPTabDll.ExportPSPTab m_pspTab = new ExportPSPTabDll.ExportPSPTab();
+        private readonly ExportMobileWMVAddonDll.MobileWMVAddon m_mobileAddon = new ExportMobileWMVAddonDll.MobileWMVAddon();
+        private readonly TextBlock m_mobileEstimate = new TextBlock();
+        private TabItem m_mobileTab;
 
         public static void Run(string[] files)
         {
@@ -49,8 +56,10 @@ namespace Host
             Height = 600;
             AddTab("Advanced Formats", new ExportAdvancedFormatsTabDll.ShareAdvancedFormatsTab());
             AddTab("HD Formats", new ExportHDFormatsTabDll.ExportHDTabDll());
-            AddTab("Memory Card", new ExportPSPTabDll.ExportPSPTab());
+            AddTab("Memory Card", m_pspTab);
             AddTab("Media Library", new ExportIPodTabDll.ShareIPodTab());
+            AddMobileTab();
+            SourceInitialized += delegate { HwndSource.FromHwnd(new WindowInteropHelper(this).Handle).AddHook(WndProc); };
 
             StackPanel buttons = new StackPanel { Orientation = Orientation.Horizontal };
             buttons.Children.Add(MakeButton("Export", OnExport));
@@ -90,8 +99,57 @@ namespace Host
             m_tabs.Items.Add(new TabItem { Header = sHeader, Content = tab });
         }
 
+        /// <summary>
+        /// The tab that loads the mobile add-on is not in the repository, so this sets the add-on
+        /// up as the format tabs set up theirs. It sits in a plain UserControl: the add-on finds
+        /// its settings dialog's owner above the nearest UserControl.
+        /// </summary>
+        private void AddMobileTab()
+        {
+            m_mobileAddon.SetResourcesCulture(CultureInfo.CurrentUICulture);
+            m_mobileAddon.SetOldApp(false);
+            m_mobileAddon.InitSettings();
+            m_mobileAddon.SetTotalTalmedorDuration(TOTAL_DURATION);
+            m_mobileAddon.SetTalmedorAspectInfo(ASPECT_16_9);
+            m_mobileAddon.SettingsUpdated += delegate { ShowMobileEstimate(); };
+            ShowMobileEstimate();
+            DockPanel.SetDock(m_mobileEstimate, Dock.Bottom);
+            DockPanel panel = new DockPanel();
+            panel.Children.Add(m_mobileEstimate);
+            panel.Children.Add(m_mobileAddon);
+            m_mobileTab = new TabItem { Header = "Mobile WMV", Content = new UserControl { Content = panel } };
+            m_tabs.Items.Add(m_mobileTab);
+        }
+
+        private void ShowMobileEstimate()
+        {
+            m_mobileEstimate.Text = string.Format("Estimated size: {0:f2} MB", m_mobileAddon.GetEstimateTalmedorSize() / 1048576.0);
+        }
+
+        /// <summary>
+        /// Hands the memory card tab the device changes alone: it rebuilds its drive list on every
+        /// message it gets, which resets the choice.
+        /// </summary>
+        private IntPtr WndProc(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
+        {
+            if (msg == WM_DEVICECHANGE)
+                m_pspTab.WindowMessageProc(msg, wParam, lParam);
+            return IntPtr.Zero;
+        }
+
+        private void ShowSaved(object folder, object extension, object settings, object writer)
+        {
+            m_result.Text = string.Format("Save folder: {0}\nExtension: {1}\nSettings file: {2}\nWriter: {3}",
+                folder, extension, settings, writer);
+        }
+
         private void OnExport(object sender, RoutedEventArgs e)
         {
+            if (m_tabs.SelectedItem == m_mobileTab)
+            {
+                ExportMobile();
+                return;
+            }
             object tab = ((TabItem)m_tabs.SelectedItem).Content;
             if (!(bool)Call(tab, "CheckBeforeStartSave"))
             {
@@ -111,8 +169,22 @@ namespace Host
                 Call(tab, "StartExporting");
             }
             Call(tab, "LogUsageProfile", 1u, Path.Combine((string)folder[0], "Movie" + extension[0]));
-            m_result.Text = string.Format("Save folder: {0}\nExtension: {1}\nSettings file: {2}\nWriter: {3}",
-                folder[0], extension[0], settings[0], writer[0]);
+            ShowSaved(folder[0], extension[0], settings[0], writer[0]);
+        }
+
+        /// <summary>The add-on's own save-time calls, whose forms differ from the tabs'.</summary>
+        private void ExportMobile()
+        {
+            if (!m_mobileAddon.CheckBeforeStartSave())
+            {
+                m_result.Text = "The tab refused to save.";
+                return;
+            }
+            string sSettings;
+            m_mobileAddon.GetSaveSettingsFile(out sSettings);
+            string sExtension = m_mobileAddon.GetSaveExtension();
+            m_mobileAddon.LogUsageProfile(1u, Path.Combine(m_sSaveFolder, "Movie" + sExtension));
+            ShowSaved(m_sSaveFolder, sExtension, sSettings, m_mobileAddon.GetWriterCLSID());
         }
 
         private void OnImport(object sender, RoutedEventArgs e)
