@@ -107,17 +107,23 @@ namespace EngineStandIns
         public void GetVideoSizeAt(uint nIndex, out string sSize) { sSize = m_sizes[(int)nIndex].Label; }
         public void GetSelectedVideoSize(out uint nIndex) { nIndex = m_nSize; }
 
+        /// <summary>The size entry of a frame, or -1 where none matches.</summary>
+        private int SizeIndex(uint nWidth, uint nHeight)
+        {
+            return m_sizes.FindIndex(size => size.Width == nWidth && size.Height == nHeight);
+        }
+
         /// <summary>The entry of the current aspect's default frame (type 1 is 16:9), else 0.</summary>
         public void GetDefaultSelectedVideoSize(out uint nIndex)
         {
             (uint Width, uint Height) frame = m_nAspectRatioType == 1 ? m_default169 : m_default43;
-            nIndex = (uint)Math.Max(0, m_sizes.FindIndex(size => size.Width == frame.Width && size.Height == frame.Height));
+            nIndex = (uint)Math.Max(0, SizeIndex(frame.Width, frame.Height));
         }
 
         /// <summary>A frame set that matches a size entry selects that entry.</summary>
         private void FollowFrame()
         {
-            int nIndex = m_sizes.FindIndex(size => size.Width == m_nWidth && size.Height == m_nHeight);
+            int nIndex = SizeIndex(m_nWidth, m_nHeight);
             if (nIndex >= 0)
                 m_nSize = (uint)nIndex;
         }
