@@ -183,10 +183,8 @@ namespace ExportAdvancedFormatsTabDll
             MethodInfo method = type.GetMethod("CheckBeforeStartSave");
             if (method != null)
             {
-                method.Invoke(obj, null);
-                // True means the plugin method exists and ran without throwing. Its return value
-                // is not read.
-                return true;
+                // The plugin's own answer decides whether the save starts.
+                return (bool)method.Invoke(obj, null);
             }
             else
             {
@@ -395,7 +393,7 @@ namespace ExportAdvancedFormatsTabDll
         void listboxExportAdvancedFormats_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             ExportAdvancedFormatsTab item = (ExportAdvancedFormatsTab)listboxExportAdvancedFormats.SelectedItem;
-            if (item.Format == "H.264")
+            if (item != null && item.Format == "H.264")
             {
                 this.ShowCudaControls();
             }
@@ -586,6 +584,8 @@ namespace ExportAdvancedFormatsTabDll
 
         private void ShareAdvancedFormatsTab_Loaded(object sender, RoutedEventArgs e)
         {
+            // A tab is loaded again each time the user comes back to it: one handler is kept.
+            m_timer.Tick -= new EventHandler(UpdateTimer);
             m_timer.Tick += new EventHandler(UpdateTimer);
             // The 10 ms tick defers the work until after the control has loaded. Each tick does
             // one step and restarts the timer.
@@ -814,6 +814,9 @@ namespace ExportAdvancedFormatsTabDll
         {
             // Free space is read for the root of the path, for example "C:\" from "C:\Videos\Out".
             string sel = System.IO.Path.GetPathRoot(txtOutputPath.Text);
+            // A share's root ("\\server\share") comes without the trailing separator the call needs.
+            if (!sel.EndsWith("\\"))
+                sel += "\\";
             ulong userFreeBytes, userTotalBytes, totalFreeBytes;
 
             // The first out value is the space available to the calling user, which can be less

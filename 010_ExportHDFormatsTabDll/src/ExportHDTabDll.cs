@@ -182,7 +182,7 @@ namespace ExportHDFormatsTabDll
         private void listboxExportHD_SelectionChanged(Object sender, System.Windows.Controls.SelectionChangedEventArgs e)
         {
             ExportHDTab item = (ExportHDTab)listboxExportHD.SelectedItem;
-            if (item.Format == "AVC-HD")
+            if (item != null && item.Format == "AVC-HD")
             {
                 ShowCudaControls();
             }
@@ -226,6 +226,8 @@ namespace ExportHDFormatsTabDll
         }
         private void ExportHDTabDll_Loaded(object sender, RoutedEventArgs e)
         {
+            // A tab is loaded again each time the user comes back to it: one handler is kept.
+            m_timer.Tick -= UpdateTimer;
             m_timer.Tick += UpdateTimer;
             m_timer.Interval = new TimeSpan(0,0,0,0,10);
             m_timer.Start();
@@ -562,12 +564,10 @@ namespace ExportHDFormatsTabDll
             // An add-on without CheckBeforeStartSave blocks saving.
             if (BeMonitoredInfo != null)
             {
-                BeMonitoredInfo.Invoke(oInstance, null);
+                return (bool)BeMonitoredInfo.Invoke(oInstance, null);
             }
             else
                 return false;
-
-            return true;
         }
         
 
@@ -743,6 +743,9 @@ namespace ExportHDFormatsTabDll
         private void UpdateFreeDiscSpace()
         {            
             String sRoot = System.IO.Path.GetPathRoot(txtOutputPath.Text);
+            // A share's root ("\\server\share") comes without the trailing separator the call needs.
+            if (!sRoot.EndsWith("\\"))
+                sRoot += "\\";
             UInt64 lpFreeBytesAvailable;
             UInt64 lpTotalNumberOfBytes;
             UInt64 lpTotalNumberOfFreeBytes;
