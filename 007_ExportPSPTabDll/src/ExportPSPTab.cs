@@ -47,12 +47,13 @@ namespace ExportPSPTabDll
         }
 
         /// <summary>
-        /// Every window message rebuilds the drive list, not only WM_DEVICECHANGE, and the current
-        /// selection is reset each time.
+        /// Only a device's arrival or removal rebuilds the drive list, which resets the current
+        /// selection.
         /// </summary>
         public void WindowMessageProc(int msg, IntPtr wParam, IntPtr lParam)
         {
-            UpdateDrive();
+            if (msg == WM_DEVICECHANGE && ((int)wParam == DBT_DEVICEARRIVAL || (int)wParam == DBT_DEVICEREMOVECOMPLETE))
+                UpdateDrive();
         }
 
         public void GetAddonFlag(out uint lFlag)

@@ -23,7 +23,6 @@ namespace Host
         private const string PRODUCT_NAME = "Host example";
         private const float TOTAL_DURATION = 60;
         private const int ASPECT_16_9 = 1;
-        private const int WM_DEVICECHANGE = 0x0219;
 
         private readonly string[] m_files;
         private readonly string m_sSaveFolder = Path.Combine(Path.GetTempPath(), "HostExample");
@@ -127,13 +126,12 @@ namespace Host
         }
 
         /// <summary>
-        /// Hands the memory card tab the device changes alone: it rebuilds its drive list on every
-        /// message it gets, which resets the choice.
+        /// Hands the memory card tab the window's messages: it rebuilds its drive list when a
+        /// device arrives or is removed.
         /// </summary>
         private IntPtr WndProc(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
         {
-            if (msg == WM_DEVICECHANGE)
-                m_pspTab.WindowMessageProc(msg, wParam, lParam);
+            m_pspTab.WindowMessageProc(msg, wParam, lParam);
             return IntPtr.Zero;
         }
 
