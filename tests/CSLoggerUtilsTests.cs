@@ -22,6 +22,10 @@ namespace Addons.Tests
             Assert.False(Utils.CompareFiles(a, c));
             Assert.False(Utils.CompareFiles(a, d));
             Assert.False(Utils.CompareFiles(a, Path.Combine(dir, "missing")));
+            // One file under two path strings, and a file another writer holds open.
+            Assert.True(Utils.CompareFiles(a, Path.Combine(dir, ".", "a")));
+            using (new FileStream(b, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
+                Assert.True(Utils.CompareFiles(a, b));
             Directory.Delete(dir, true);
         }
 

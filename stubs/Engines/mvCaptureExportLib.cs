@@ -211,9 +211,11 @@ namespace mvCaptureExportLib
             return File.Exists(sFile) ? File.ReadAllText(sFile).Split(' ').Last() : "";
         }
 
-        /// <summary>Writes a blank bitmap of the given size.</summary>
+        /// <summary>Writes a blank bitmap of the given size; a missing video file gives 0.</summary>
         public int GetThumbnail(string sThumbFile, string sVideoFile, int nWidth, int nHeight)
         {
+            if (!File.Exists(sVideoFile))
+                return 0;
             using (Bitmap bitmap = new Bitmap(nWidth, nHeight))
             {
                 bitmap.Save(sThumbFile, ImageFormat.Bmp);

@@ -49,7 +49,7 @@ namespace CSLogger
             // open file 1
             try
             {
-                fs1 = new System.IO.FileStream(file1, System.IO.FileMode.Open);
+                fs1 = new System.IO.FileStream(file1, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
             }
             catch(Exception)
             {
@@ -58,7 +58,7 @@ namespace CSLogger
             // open file 2
             try
             {
-                fs2 = new System.IO.FileStream(file2, System.IO.FileMode.Open);
+                fs2 = new System.IO.FileStream(file2, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
             }
             catch(Exception)
             {

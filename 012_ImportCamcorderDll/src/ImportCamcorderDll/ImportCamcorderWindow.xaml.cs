@@ -153,6 +153,7 @@ namespace ImportCamcorderDll
 			}
 			else if( numACurrentDevices == 0 )
 			{
+				SelectCamcorderComboBx.IsEnabled = true;
 				SelectSoundComboBx.IsEnabled = false;
 			}
 			else
@@ -266,9 +267,13 @@ namespace ImportCamcorderDll
 		/// </summary>
 		private void RefreshSetupDevices()
 		{
-			// Stop current capturing
+			// Stop current capturing and list its clip. A lost device's capture was already ended
+			// by Cleanup, which left the capture object uninitialized.
 			if( m_Capturing )
 			{
+				if( m_bInitialized )
+					m_ImportCamcorderAddon.StopCapture(1);
+				AddClipToUI();
 				m_Capturing = false;
 				FilenameTextBx.IsEnabled = true;
 				BrowseButton.IsEnabled = true;
@@ -359,6 +364,7 @@ namespace ImportCamcorderDll
 				// same device, just refresh buttons
 				RefreshButtons();
 				
+				m_timerTimecode.Start();
 				m_timerEvents.Start();
 				SetupTimer();
                 return;
@@ -845,10 +851,12 @@ namespace ImportCamcorderDll
 	                        int 	retValue;
 							int		retryCount = 0;
 						
-							// make sure file is generated in system properly
-							while( !System.IO.File.Exists(strSaveFolder) )
+							// make sure file is generated in system properly, waiting at most MAX_RETRY_COUNT times
+							// 200 ms: a capture that wrote no file is not listed
+							while( !System.IO.File.Exists(strSaveFolder) && retryCount < MAX_RETRY_COUNT )
 							{
 								retryCount ++;
+								System.Threading.Thread.Sleep(200);
 							}
 
 	                        retValue = m_ImportCamcorderAddon.GetThumbnail(thumbFile, strSaveFolder, 100, 100);
@@ -1302,7 +1310,8 @@ namespace ImportCamcorderDll
 		/// <summary>
 		/// Adds the current capture file to the list using the same naming rules as
 		/// OnImportClicked, then moves the file name box on to the next suggested name. It is
-		/// called on resume for a capture that was cut short.
+		/// called on resume for a capture that was cut short, and for one that a device refresh
+		/// ends.
 		/// </summary>
 		public void AddClipToUI()
 		{
@@ -1374,10 +1383,12 @@ namespace ImportCamcorderDll
             int 	retValue;
 			int		retryCount = 0;
 						
-			// make sure file is generated in system properly
-			while( !System.IO.File.Exists(strSaveFolder) )
+			// make sure file is generated in system properly, waiting at most MAX_RETRY_COUNT times
+			// 200 ms: a capture that wrote no file is not listed
+			while( !System.IO.File.Exists(strSaveFolder) && retryCount < MAX_RETRY_COUNT )
 			{
 				retryCount ++;
+				System.Threading.Thread.Sleep(200);
 			}
 
             CSLogger.Utils.MVLOG("Capture File Exist");
@@ -1637,10 +1648,12 @@ namespace ImportCamcorderDll
                         int retValue;
 						int		retryCount = 0;
 						
-						// make sure file is generated in system properly
-						while( !System.IO.File.Exists(strSaveFolder) )
+						// make sure file is generated in system properly, waiting at most MAX_RETRY_COUNT times
+						// 200 ms: a capture that wrote no file is not listed
+						while( !System.IO.File.Exists(strSaveFolder) && retryCount < MAX_RETRY_COUNT )
 						{
 							retryCount ++;
+							System.Threading.Thread.Sleep(200);
 						}
 
 						retValue = m_ImportCamcorderAddon.GetThumbnail(thumbFile, strSaveFolder, 100, 100);
