@@ -13,8 +13,8 @@ namespace ExportComputerDVAVIAddonDll
     public partial class AdvanceSettings : Dialog
     {
 	    /// <summary>
-	    /// Read by the caller after ShowDialog returns. Any change to a combo selection sets it,
-	    /// including selections made while the combos are being filled on load.
+	    /// Read by the caller after ShowDialog returns. Any change to a combo selection after the
+	    /// combos are filled on load sets it.
 	    /// </summary>
 	    public bool _blSettingChanged;
 
@@ -37,6 +37,8 @@ namespace ExportComputerDVAVIAddonDll
             FillAudioSampleCombo();
             FillVideoFrameSizeCombo();
             FillDVTypeCombo();
+            // The selections made while filling are no change of the user's.
+            _blSettingChanged = false;
 	    }
         private void ComboFrameSize_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {

@@ -38,8 +38,8 @@ namespace ExportHDWMVAddonDll
 
             uint nACCompressor;
             ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetSelectedAudioCompressor(out nACCompressor);
-            // Setting SelectedIndex raises SelectionChanged, which already marks the dialog
-            // changed and refills the formats; an index beyond the item count throws.
+            // Setting SelectedIndex raises SelectionChanged, which refills the formats; an index
+            // beyond the item count throws.
             comboBoxCompression.SelectedIndex = (int)nACCompressor;
             ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).SetSelectedAudioCompressor((uint)comboBoxCompression.SelectedIndex); 
 
@@ -63,8 +63,6 @@ namespace ExportHDWMVAddonDll
 
             uint nVCompressor;
             ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetSelectedVideoCompressor(out nVCompressor);
-            // Selecting during load also trips the changed flag, so blSettingChanged is true after
-            // any load that sets a selection.
             comboBoxVCompressor.SelectedIndex = (int)nVCompressor;
 
             uint nVSizes;
@@ -82,6 +80,8 @@ namespace ExportHDWMVAddonDll
             uint nVSize;
             ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetSelectedVideoSize( out nVSize);
             comboBoxFrameSize.SelectedIndex = (int)nVSize;
+            // The selections made while loading are no change of the user's.
+            blSettingChanged = false;
         }
 
         private void comboBoxCompression_SelectionChanged(object sender, SelectionChangedEventArgs e)

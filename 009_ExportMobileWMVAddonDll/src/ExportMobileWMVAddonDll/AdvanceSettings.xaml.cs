@@ -8,7 +8,7 @@ namespace ExportMobileWMVAddonDll
 	public partial class AdvanceSettings : Toolbox.Dialog
 	{
         /// <summary>
-        /// Set by any selection change, including those made while filling the lists on load or by
+        /// Set by any selection change after the lists are filled on load, including those made by
         /// the Default button, so it can be true with no real edit.
         /// </summary>
         public bool blSettingChanged = false;
@@ -73,6 +73,8 @@ namespace ExportMobileWMVAddonDll
             }
             SaveEngine.m_ExportMobileWMVEngine.GetSelectedVideoFrameRate(out nCurIndex);
             comboBoxFrameRate.SelectedIndex = (int)nCurIndex;
+            // The selections made while loading are no change of the user's.
+            blSettingChanged = false;
         }
 
         private void comboBoxCompression_SelectionChanged(object sender, SelectionChangedEventArgs e)
