@@ -38,6 +38,9 @@ namespace ExportIPodTabDll
 
         private String m_sOemvarid;
 
+        /// <summary>Opens the guide; one control serves every click.</summary>
+        private System.Windows.Forms.WebBrowser m_webBrowser;
+
         public ShareIPodTab()
         {
             InitializeComponent();
@@ -47,7 +50,8 @@ namespace ExportIPodTabDll
 
         private void hypLinkiTunesGuide_Click(object sender, RoutedEventArgs e)
         {
-            var m_webBrowser = new System.Windows.Forms.WebBrowser();
+            if (m_webBrowser == null)
+                m_webBrowser = new System.Windows.Forms.WebBrowser();
 
             // If SetOemvarid was never called, a default id fills the "w" parameter so the URL
             // always carries one.
