@@ -46,7 +46,7 @@ namespace ExportComputerDVAVIAddonDll
 			    _blSettingChanged = true;
 	    }
 
-	    private void ComboFrameRate_SelectionChanged(object sender, SelectionChangedEventArgs e)
+	    private void ComboDVType_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
 		    if (!_blSettingChanged)
 			    _blSettingChanged = true;

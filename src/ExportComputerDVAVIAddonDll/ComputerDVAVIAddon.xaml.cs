@@ -43,7 +43,7 @@ namespace ExportComputerDVAVIAddonDll
             SaveEngine.m_ExportComputerAVIEngine.SetAspectRatioType((uint)m_nAspectRatio);
             UpdateWideScreenTips();
 
-            // user switch between 4:3 and 16:9, need to change the vidoe format width and height
+            // user switch between 4:3 and 16:9, need to change the video format width and height
             // to correct resolution
             if (nARInfo != nARInfoHistory)
             {
@@ -196,8 +196,7 @@ namespace ExportComputerDVAVIAddonDll
         /// </summary>
         private void UpdateWideScreenTips()
         {
-            int nARInfo = m_nAspectRatio;
-            if (2 == nARInfo)
+            if (2 == m_nAspectRatio)
             {
                 LabelChangeSettings.Visibility = Visibility.Hidden;
                 return;
