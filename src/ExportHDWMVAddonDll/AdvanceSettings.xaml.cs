@@ -23,32 +23,32 @@ namespace ExportHDWMVAddonDll
         /// </summary>
         private void wndAdvanceSettings_Loaded(object sender, RoutedEventArgs e)
         {
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).LoadAdvancedSetting();
+            SaveEngine.m_ExportHDWMVEngine.LoadAdvancedSetting();
             
             uint nACCompressors;
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetAudioCompressorCount(out nACCompressors);
+            SaveEngine.m_ExportHDWMVEngine.GetAudioCompressorCount(out nACCompressors);
 
             for (uint i = 0; i < nACCompressors; i++)
             {
                 string sAudioCompression;
-                ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetAudioCompressorAt(i, out sAudioCompression);
+                SaveEngine.m_ExportHDWMVEngine.GetAudioCompressorAt(i, out sAudioCompression);
 
                 comboBoxCompression.Items.Add(sAudioCompression);
             }
 
             uint nACCompressor;
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetSelectedAudioCompressor(out nACCompressor);
+            SaveEngine.m_ExportHDWMVEngine.GetSelectedAudioCompressor(out nACCompressor);
             // Setting SelectedIndex raises SelectionChanged, which refills the formats; an index
             // beyond the item count throws.
             comboBoxCompression.SelectedIndex = (int)nACCompressor;
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).SetSelectedAudioCompressor((uint)comboBoxCompression.SelectedIndex); 
+            SaveEngine.m_ExportHDWMVEngine.SetSelectedAudioCompressor((uint)comboBoxCompression.SelectedIndex); 
 
             // The format list depends on the audio compressor, so it is filled only after the
             // compressor has been sent to the engine.
             PopulateAudioFormat();
 
             uint nVCompressors;
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetVideoCompressorCount(out nVCompressors);
+            SaveEngine.m_ExportHDWMVEngine.GetVideoCompressorCount(out nVCompressors);
 
             // Video lists are cleared before filling, but the audio compressor list is not, so it
             // assumes the window is loaded only once.
@@ -56,29 +56,29 @@ namespace ExportHDWMVAddonDll
             for (uint i = 0; i < nVCompressors; i++)
             {
                 string sVideoCompression;
-                ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetVideoCompressorAt(i, out sVideoCompression);
+                SaveEngine.m_ExportHDWMVEngine.GetVideoCompressorAt(i, out sVideoCompression);
 
                 comboBoxVCompressor.Items.Add(sVideoCompression);
             }
 
             uint nVCompressor;
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetSelectedVideoCompressor(out nVCompressor);
+            SaveEngine.m_ExportHDWMVEngine.GetSelectedVideoCompressor(out nVCompressor);
             comboBoxVCompressor.SelectedIndex = (int)nVCompressor;
 
             uint nVSizes;
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetVideoSizeCount(out nVSizes);
+            SaveEngine.m_ExportHDWMVEngine.GetVideoSizeCount(out nVSizes);
 
             comboBoxFrameSize.Items.Clear();
             for (uint i = 0; i < nVSizes; i++)
             {
                 string sVideoSize;
-                ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetVideoSizeAt(i, out sVideoSize);
+                SaveEngine.m_ExportHDWMVEngine.GetVideoSizeAt(i, out sVideoSize);
 
                 comboBoxFrameSize.Items.Add(sVideoSize);
             }
 
             uint nVSize;
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetSelectedVideoSize( out nVSize);
+            SaveEngine.m_ExportHDWMVEngine.GetSelectedVideoSize( out nVSize);
             comboBoxFrameSize.SelectedIndex = (int)nVSize;
             // The selections made while loading are no change of the user's.
             blSettingChanged = false;
@@ -90,7 +90,7 @@ namespace ExportHDWMVAddonDll
             {
                 blSettingChanged = true;
             }
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).SetSelectedAudioCompressor((uint)comboBoxCompression.SelectedIndex); 
+            SaveEngine.m_ExportHDWMVEngine.SetSelectedAudioCompressor((uint)comboBoxCompression.SelectedIndex); 
             PopulateAudioFormat();
         }
 
@@ -129,28 +129,28 @@ namespace ExportHDWMVAddonDll
         private void buttonDefault_Clicked(object sender, RoutedEventArgs e)
         {
             uint nDefaultACIndex;
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetDefaultSelectedAudioCompressor(out nDefaultACIndex);
+            SaveEngine.m_ExportHDWMVEngine.GetDefaultSelectedAudioCompressor(out nDefaultACIndex);
 
 
             // workaround of the issue: in preview mode doesn't call ddl's slection changed
             if (comboBoxCompression.SelectedIndex != (int)nDefaultACIndex)
             {
-                ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).SetSelectedAudioCompressor(nDefaultACIndex); 
+                SaveEngine.m_ExportHDWMVEngine.SetSelectedAudioCompressor(nDefaultACIndex); 
                 comboBoxCompression.SelectedIndex = (int)nDefaultACIndex;
             }
 
             uint nDefaultAFormatIndex;
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetDefaultSelectedAudioFormat(out nDefaultAFormatIndex);
+            SaveEngine.m_ExportHDWMVEngine.GetDefaultSelectedAudioFormat(out nDefaultAFormatIndex);
             // This runs after the compressor change so the default format index refers to the
             // refreshed format list.
             comboBoxFormat.SelectedIndex = (int)nDefaultAFormatIndex;
 
             uint nDefaultVCompIndex;
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetDefaultSelectedVideoCompressor(out nDefaultVCompIndex);
+            SaveEngine.m_ExportHDWMVEngine.GetDefaultSelectedVideoCompressor(out nDefaultVCompIndex);
             comboBoxVCompressor.SelectedIndex = (int)nDefaultVCompIndex;
 
             uint nDefaultVSizeIndex;
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetDefaultSelectedVideoSize(out nDefaultVSizeIndex);
+            SaveEngine.m_ExportHDWMVEngine.GetDefaultSelectedVideoSize(out nDefaultVSizeIndex);
             comboBoxFrameSize.SelectedIndex = (int)nDefaultVSizeIndex;
         }
 
@@ -160,12 +160,12 @@ namespace ExportHDWMVAddonDll
         /// </summary>
         private void buttonOK_Clicked(object sender, RoutedEventArgs e)
         {
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).SetSelectedAudioCompressor((uint)comboBoxCompression.SelectedIndex);
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).SetSelectedAudioFormat((uint)comboBoxFormat.SelectedIndex);
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).SetSelectedVideoCompressor((uint)comboBoxVCompressor.SelectedIndex);
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).SetSelectedVideoSize((uint)comboBoxFrameSize.SelectedIndex);
+            SaveEngine.m_ExportHDWMVEngine.SetSelectedAudioCompressor((uint)comboBoxCompression.SelectedIndex);
+            SaveEngine.m_ExportHDWMVEngine.SetSelectedAudioFormat((uint)comboBoxFormat.SelectedIndex);
+            SaveEngine.m_ExportHDWMVEngine.SetSelectedVideoCompressor((uint)comboBoxVCompressor.SelectedIndex);
+            SaveEngine.m_ExportHDWMVEngine.SetSelectedVideoSize((uint)comboBoxFrameSize.SelectedIndex);
 
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).SaveAdvancedSetting();
+            SaveEngine.m_ExportHDWMVEngine.SaveAdvancedSetting();
             Close();
         }
 
@@ -184,18 +184,18 @@ namespace ExportHDWMVAddonDll
             comboBoxFormat.Items.Clear();
 
             uint nAudioFormats;
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetAudioFormatCount(out nAudioFormats);
+            SaveEngine.m_ExportHDWMVEngine.GetAudioFormatCount(out nAudioFormats);
             for (uint i = 0; i < nAudioFormats; i++)
             {
                 string sAudioFormat;
-                ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetAudioFormatAt(i, out sAudioFormat);
+                SaveEngine.m_ExportHDWMVEngine.GetAudioFormatAt(i, out sAudioFormat);
                
                 comboBoxFormat.Items.Add(sAudioFormat);
             }
 
 
             uint nAudioFormat;
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetSelectedAudioFormat(out nAudioFormat);
+            SaveEngine.m_ExportHDWMVEngine.GetSelectedAudioFormat(out nAudioFormat);
             // The engine's stored format index is used as is; if it exceeds the new list for this
             // compressor, setting it throws.
             comboBoxFormat.SelectedIndex = (int)nAudioFormat;

@@ -1,14 +1,13 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Markup;
 
 namespace ExportHDWMVAddonDll
 {
     /// <summary>
     /// Interaction logic for WMVHDAddon.xaml
     /// </summary>
-    public partial class WMVHDAddon : Toolbox.AddonUserControl, IComponentConnector
+    public partial class WMVHDAddon : Toolbox.AddonUserControl
     {
         /// <summary>
         /// Seconds or other units are not fixed here; the value is only stored and handed to the
@@ -56,12 +55,12 @@ namespace ExportHDWMVAddonDll
         /// </summary>
         public float GetEstimateTalmedorSize()
         {
-            float nLenRet = 0;
+            float fEstimateFileSize = 0;
 
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).SetTotalTalmedorDuration(m_fTotalTalmedorDuration);
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetEstimateFileSize(out nLenRet);
+            SaveEngine.m_ExportHDWMVEngine.SetTotalTalmedorDuration(m_fTotalTalmedorDuration);
+            SaveEngine.m_ExportHDWMVEngine.GetEstimateFileSize(out fEstimateFileSize);
 
-            return nLenRet;
+            return fEstimateFileSize;
         }
 
         /// <summary>
@@ -70,14 +69,14 @@ namespace ExportHDWMVAddonDll
         /// </summary>
         public bool CheckBeforeStartSave()
         {
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).StoreSaveSettings();
+            SaveEngine.m_ExportHDWMVEngine.StoreSaveSettings();
 
             return true;
         }
 
         public void GetSaveSettingsFile(out string sPath)
         {
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetSaveSettingsFile(out sPath);
+            SaveEngine.m_ExportHDWMVEngine.GetSaveSettingsFile(out sPath);
         }
 
         public string GetSaveExtension()
@@ -86,7 +85,7 @@ namespace ExportHDWMVAddonDll
             // engine returns.
             string sExt = ".wmv";
 
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetTalmedorExtension(out sExt);
+            SaveEngine.m_ExportHDWMVEngine.GetTalmedorExtension(out sExt);
 
             return sExt;
         }
@@ -98,7 +97,7 @@ namespace ExportHDWMVAddonDll
 
         public void LogUsageProfile(uint nTalmedorCount, string bstFilePath)
         {
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).LogUsageProfile(nTalmedorCount, bstFilePath);
+            SaveEngine.m_ExportHDWMVEngine.LogUsageProfile(nTalmedorCount, bstFilePath);
         }
 
         public void SetResourcesCulture(System.Globalization.CultureInfo ci)
@@ -151,15 +150,15 @@ namespace ExportHDWMVAddonDll
                 string sVideoSetting = Properties.Resources.ExportHDWMVAddonDllVideoText;
 
                 uint nVidWidth; // width of video frame
-                ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetVideoFormatWidth(out nVidWidth);
+                SaveEngine.m_ExportHDWMVEngine.GetVideoFormatWidth(out nVidWidth);
 
                 uint nVidHeight; // height of video frame
-                ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetVideoFormatHeight(out nVidHeight);
+                SaveEngine.m_ExportHDWMVEngine.GetVideoFormatHeight(out nVidHeight);
 
                 sVideoSetting += nVidWidth.ToString() + " x " + nVidHeight.ToString() + ", ";
 
-                float fFrameRate; // Frame rate index
-                ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetVideoFormatFrameRate(out fFrameRate);
+                float fFrameRate; // Frame rate
+                SaveEngine.m_ExportHDWMVEngine.GetVideoFormatFrameRate(out fFrameRate);
 
                 sVideoSetting += fFrameRate.ToString("f", _numFInfoStrValFormat) + Properties.Resources.ExportHDWMVAddonDllfpsText;
 
@@ -170,10 +169,10 @@ namespace ExportHDWMVAddonDll
                 // The audio text here comes from the selected format index, while InitSettings
                 // asks the engine for a description instead.
                 uint nAudioFormat;
-                ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetSelectedAudioFormat(out nAudioFormat);// audio format index
+                SaveEngine.m_ExportHDWMVEngine.GetSelectedAudioFormat(out nAudioFormat);// audio format index
 
                 string sAudioFormat;
-                ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetAudioFormatAt(nAudioFormat, out sAudioFormat);
+                SaveEngine.m_ExportHDWMVEngine.GetAudioFormatAt(nAudioFormat, out sAudioFormat);
 
                 sAudioSetting += sAudioFormat;
 
@@ -228,7 +227,7 @@ namespace ExportHDWMVAddonDll
         /// </summary>
         public void InitSettings()
         {
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).InitSaveSettings();
+            SaveEngine.m_ExportHDWMVEngine.InitSaveSettings();
 
             UpdateWideScreenTips();
 
@@ -237,15 +236,15 @@ namespace ExportHDWMVAddonDll
             string sVideoSetting = Properties.Resources.ExportHDWMVAddonDllVideoText;
 
             uint nVidWidth; // width of video frame
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetVideoFormatWidth(out nVidWidth);
+            SaveEngine.m_ExportHDWMVEngine.GetVideoFormatWidth(out nVidWidth);
 
             uint nVidHeight; // height of video frame
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetVideoFormatHeight(out nVidHeight);
+            SaveEngine.m_ExportHDWMVEngine.GetVideoFormatHeight(out nVidHeight);
 
             sVideoSetting += nVidWidth.ToString() + " x " + nVidHeight.ToString() + ", ";
 
-            float fFrameRate; // Frame rate index
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetVideoFormatFrameRate(out fFrameRate);
+            float fFrameRate; // Frame rate
+            SaveEngine.m_ExportHDWMVEngine.GetVideoFormatFrameRate(out fFrameRate);
 
             sVideoSetting += fFrameRate.ToString("f", _numFInfoStrValFormat) + Properties.Resources.ExportHDWMVAddonDllfpsText;
 
@@ -254,7 +253,7 @@ namespace ExportHDWMVAddonDll
             string sAudioSetting = Properties.Resources.ExportHDWMVAddonDllAudioText;
 
             string sAudioFormat;
-            ((ExportHDWMVAddonLib.IMVExportHDWMVAddon)SaveEngine.m_ExportHDWMVEngine).GetAudioFormatDescription(out sAudioFormat);
+            SaveEngine.m_ExportHDWMVEngine.GetAudioFormatDescription(out sAudioFormat);
 
             sAudioSetting += sAudioFormat;
 
