@@ -74,7 +74,7 @@ namespace ExportAdvancedFormatsTabDll
 
         public void GetAddonFlag(out UInt32 lFlag)
         {
-            ((IMVExportAdvancedFormatsTab)m_ExportAdvancedFormatsTab).GetAddonFlag(out lFlag);
+            m_ExportAdvancedFormatsTab.GetAddonFlag(out lFlag);
         }
 
         public void SetBlockFeatureList(uint uBlock)
@@ -133,12 +133,12 @@ namespace ExportAdvancedFormatsTabDll
 
             Object obj = m_OptionsList[m_nSelectedOption];
 
-            ExportAdvancedFormatsTab tmp = (ExportAdvancedFormatsTab)(listboxExportAdvancedFormats.SelectedItem);
-            if (tmp.Enable == false)
+            ExportAdvancedFormatsTab selectedRow = (ExportAdvancedFormatsTab)(listboxExportAdvancedFormats.SelectedItem);
+            if (selectedRow.Enable == false)
             {
                 // A disabled entry is refused only for these four titles. Other disabled formats
                 // pass on to the plugin's own check.
-                if (tmp.Format == "MOV" || tmp.Format == "3GP" || tmp.Format == "MP4" || tmp.Format == "MPEG-4")
+                if (selectedRow.Format == "MOV" || selectedRow.Format == "3GP" || selectedRow.Format == "MP4" || selectedRow.Format == "MPEG-4")
                 {
                     MessageBox.Show(ExportAdvancedFormatsTabDll.Properties.Resources.ShareAdvancedFormatsTabMOVNotSupportedMessage, this.m_sProductName);
                     return false;
@@ -173,7 +173,7 @@ namespace ExportAdvancedFormatsTabDll
                 if (methodCuda != null)
                 {
                     object[] cudaParams = new object[1];
-                    cudaParams[0] = (UInt32)uCuda;
+                    cudaParams[0] = uCuda;
                     methodCuda.Invoke(obj, cudaParams);
                 }
             }
@@ -435,13 +435,13 @@ namespace ExportAdvancedFormatsTabDll
         {
             m_OptionsList = new ArrayList();
 
-            ((IMVExportAdvancedFormatsTab)m_ExportAdvancedFormatsTab).Init();
+            m_ExportAdvancedFormatsTab.Init();
 
-            ((IMVExportAdvancedFormatsTab)m_ExportAdvancedFormatsTab).SetLanguage(Thread.CurrentThread.CurrentUICulture.ThreeLetterWindowsLanguageName);
+            m_ExportAdvancedFormatsTab.SetLanguage(Thread.CurrentThread.CurrentUICulture.ThreeLetterWindowsLanguageName);
 
-            ((IMVExportAdvancedFormatsTab)m_ExportAdvancedFormatsTab).GetAddonCount(out m_nOptionCount);
+            m_ExportAdvancedFormatsTab.GetAddonCount(out m_nOptionCount);
 
-            ((IMVExportAdvancedFormatsTab)m_ExportAdvancedFormatsTab).CheckCuda(out m_uCuda);
+            m_ExportAdvancedFormatsTab.CheckCuda(out m_uCuda);
             // Re-applied after CheckCuda so the panel reflects the reported support.
             this.HideCudaControls();
 
@@ -467,7 +467,7 @@ namespace ExportAdvancedFormatsTabDll
             String bStrUI = "";
             bool bEnabled = false;
 
-            ((IMVExportAdvancedFormatsTab)m_ExportAdvancedFormatsTab).GetAddonTitleAt(i, out bStrTitle);
+            m_ExportAdvancedFormatsTab.GetAddonTitleAt(i, out bStrTitle);
 
             // m_uBlockList is a bit set. A blocked format is dropped by an exact, case-sensitive
             // title match, before its UI assembly is loaded. Only the block list present at load
@@ -508,19 +508,17 @@ namespace ExportAdvancedFormatsTabDll
                     return;
             }
 
-            ((IMVExportAdvancedFormatsTab)m_ExportAdvancedFormatsTab).GetAddonDescriptAt(i, out bStrDescript);
-            ((IMVExportAdvancedFormatsTab)m_ExportAdvancedFormatsTab).IsAddonEnabled(i, out bEnabled);
+            m_ExportAdvancedFormatsTab.GetAddonDescriptAt(i, out bStrDescript);
+            m_ExportAdvancedFormatsTab.IsAddonEnabled(i, out bEnabled);
             // Never filled from the engine, so every entry starts at "0.00" until UpdateEstSize
             // runs.
             UInt32 uSize = 0;
-            ((IMVExportAdvancedFormatsTab)m_ExportAdvancedFormatsTab).GetAddonUIPathAt(i, out bStrUI);
+            m_ExportAdvancedFormatsTab.GetAddonUIPathAt(i, out bStrUI);
 
             // The plugin UI assembly is loaded from the path the engine reports for this addon.
-            Assembly THISASS = Assembly.LoadFrom(bStrUI);
-            Type[] typelist = THISASS.GetExportedTypes();
-            int j = 0;
-            // GetLength(0) on this one-dimensional array is its length.
-            for (int k = 0; k < typelist.GetLength(j); k++)
+            Assembly addonAssembly = Assembly.LoadFrom(bStrUI);
+            Type[] typelist = addonAssembly.GetExportedTypes();
+            for (int k = 0; k < typelist.Length; k++)
             {
                 MethodInfo method = typelist[k].GetMethod("IsComputerAddon");
 
@@ -528,7 +526,7 @@ namespace ExportAdvancedFormatsTabDll
                 {
                     // Only the first exported type that exposes IsComputerAddon is used. It needs
                     // a public parameterless constructor and must derive from AddonUserControl.
-                    Object tmpUserControl = THISASS.CreateInstance(typelist[k].ToString());
+                    Object addon = addonAssembly.CreateInstance(typelist[k].ToString());
 
                     MethodInfo resmethod = typelist[k].GetMethod("SetResourcesCulture");
                     if (resmethod != null)
@@ -536,7 +534,7 @@ namespace ExportAdvancedFormatsTabDll
                         object[] resarguments = new object[1];
                         // The plugin's resources follow this tab's culture.
                         resarguments[0] = ExportAdvancedFormatsTabDll.Properties.Resources.Culture;
-                        resmethod.Invoke(tmpUserControl, resarguments);
+                        resmethod.Invoke(addon, resarguments);
                     }
 
                     MethodInfo oldMethod = typelist[k].GetMethod("SetOldApp");
@@ -546,16 +544,16 @@ namespace ExportAdvancedFormatsTabDll
                         // Reflects whether SetLongestTalmedorInfo was called before this addon
                         // loaded.
                         resarguments[0] = this._bOldApp;
-                        oldMethod.Invoke(tmpUserControl, resarguments);
+                        oldMethod.Invoke(addon, resarguments);
                     }
 
                     // m_OptionsList, m_ExportAdvancedFormatsTabList and m_arAddonsIndex are
                     // appended together. Their positions must stay aligned, because UpdateEstSize
                     // indexes both lists with the same i.
-                    m_OptionsList.Add(tmpUserControl);
-                    AddonUserControl tmpUserControl1 = (AddonUserControl)tmpUserControl;
+                    m_OptionsList.Add(addon);
+                    AddonUserControl addonControl = (AddonUserControl)addon;
 
-                    tmpUserControl1.SettingsUpdated += new EventHandler(usrCtrl_SettingsUpdated);
+                    addonControl.SettingsUpdated += new EventHandler(usrCtrl_SettingsUpdated);
 
                     // Bytes to MiB with two decimals, for example 52428800 gives "50.00".
                     double sz = (double)uSize / 1048576.0;
@@ -563,8 +561,8 @@ namespace ExportAdvancedFormatsTabDll
                     numberFormatInfo.NumberDecimalDigits = 2;
                     String str = sz.ToString("f", numberFormatInfo);
 
-                    ExportAdvancedFormatsTab tmp = new ExportAdvancedFormatsTab(bStrTitle, bStrDescript, str, bEnabled, tmpUserControl1);
-                    m_ExportAdvancedFormatsTabList.Add(tmp);
+                    ExportAdvancedFormatsTab row = new ExportAdvancedFormatsTab(bStrTitle, bStrDescript, str, bEnabled, addonControl);
+                    m_ExportAdvancedFormatsTabList.Add(row);
 
                     // Maps list position to engine addon index, which can differ once entries are
                     // blocked or skipped.
@@ -577,7 +575,6 @@ namespace ExportAdvancedFormatsTabDll
 
         void usrCtrl_SettingsUpdated(object sender, EventArgs e)
         {
-            AddonUserControl addonCtrl = (AddonUserControl)sender;
             // A settings change in any plugin recomputes the estimates for all entries.
             this.UpdateEstSize();
         }
@@ -662,7 +659,7 @@ namespace ExportAdvancedFormatsTabDll
             {
                 bool bUsable = false;
 
-                ((IMVExportAdvancedFormatsTab)m_ExportAdvancedFormatsTab).CheckFolderUsable(dlg.SelectedPath, out bUsable);
+                m_ExportAdvancedFormatsTab.CheckFolderUsable(dlg.SelectedPath, out bUsable);
 
                 // A folder the engine rejects leaves the path unchanged. The message is shown only
                 // when a Toolbox.Dialog parent is found.
@@ -724,13 +721,10 @@ namespace ExportAdvancedFormatsTabDll
         {
             if (m_OptionsList != null)
             {
-                if (m_OptionsList != null)
+                int nCount = m_OptionsList.Count;
+                for (int i = 0; i < nCount; i++)
                 {
-                    int nCount = m_OptionsList.Count;
-                    for (int i = 0; i < nCount; i++)
-                    {
-                        UpdateOptionUI(i);
-                    }
+                    UpdateOptionUI(i);
                 }
             }
         }
@@ -800,11 +794,11 @@ namespace ExportAdvancedFormatsTabDll
                     MethodInfo methodARType = type.GetMethod("SetTalmedorAspectInfo");
                     if (methodARType != null)
                     {
-                        object[] argumentsums = new object[1];
+                        object[] arguments = new object[1];
 
-                        argumentsums[0] = (int)m_nAspectRatioType;
+                        arguments[0] = m_nAspectRatioType;
 
-                        methodARType.Invoke(obj, argumentsums);
+                        methodARType.Invoke(obj, arguments);
                     }
                 }
             }
@@ -834,8 +828,8 @@ namespace ExportAdvancedFormatsTabDll
         {
             if (nMediaCapacity >= 1024 * 1024 * 1024)
             {
-                double numMB = (double)((double)nMediaCapacity / (1024.0 * 1024.0 * 1024.0));
-                string lpText = String.Format("{0:0.0}", numMB);
+                double numGB = (double)nMediaCapacity / (1024.0 * 1024.0 * 1024.0);
+                string lpText = String.Format("{0:0.0}", numGB);
                 lpText += " GB";
                 return lpText;
             }
