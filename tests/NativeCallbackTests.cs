@@ -21,13 +21,13 @@ namespace Addons.Tests
 
             fixed (char* direct = "direct", indirect = "indirect", named = "named", text = "clip", unheard = "unheard")
             {
-                Module1.NotifyVoid(unheard);
-                Module1.Notify(direct, text, 7);
+                NativeEventBridge.NotifyVoid(unheard);
+                NativeEventBridge.Notify(direct, text, 7);
                 char* id = indirect;
                 double value = 4;
                 bool flag = true;
-                Module1.NotifyIndirect(&id, &value, &flag);
-                Module1.NotifyIntIntInt(named, 1, 2, 3);
+                NativeEventBridge.NotifyIndirect(&id, &value, &flag);
+                NativeEventBridge.NotifyIntIntInt(named, 1, 2, 3);
             }
 
             Assert.Equal(new[] { "direct clip 7", "second direct", "indirect 4 True", "named 123" }, seen);

@@ -5,10 +5,10 @@ using System.Linq;
 namespace NativeCallback
 {
     /// <summary>
-    /// The one event manager that Module1 forwards every native call to. Handlers are registered
-    /// under an event id; an event reaches, in the order they were registered, the handlers under
-    /// its id whose type is exactly the Action shape of its arguments. An event with no such
-    /// handler is dropped.
+    /// The one event manager that NativeEventBridge forwards every native call to. Handlers are
+    /// registered under an event id; an event reaches, in the order they were registered, the
+    /// handlers under its id whose type is exactly the Action shape of its arguments. An event with
+    /// no such handler is dropped.
     /// </summary>
     public class EventMgr
     {

@@ -7,7 +7,7 @@ using NativeCallback;
 /// type arguments always list the argument types in the same order as the parameters, so event
 /// handlers see a fixed signature per call shape.
 /// </summary>
-internal class Module1
+internal class NativeEventBridge
 {
     /// <summary>
     /// Reads the pointer held at text and copies the zero-terminated UTF-16 characters it points to
