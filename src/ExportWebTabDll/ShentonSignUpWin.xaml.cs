@@ -30,7 +30,7 @@ namespace ExportWebTabDll
             m_sProductName = sName;
         }
 
-        public void GetExportWebTabEngine(MVExportWebTab mvExportEngine)
+        public void SetExportWebTabEngine(MVExportWebTab mvExportEngine)
         {
             m_ExportWebTab = mvExportEngine;
         }

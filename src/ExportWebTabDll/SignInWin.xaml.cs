@@ -191,7 +191,7 @@ namespace ExportWebTabDll
             }
 
             ShentonSignUpWin dlg    = new ShentonSignUpWin();
-            dlg.GetExportWebTabEngine(m_ExportWebTab);
+            dlg.SetExportWebTabEngine(m_ExportWebTab);
             dlg.Owner               = this;
 
             dlg.SetOemId            (_oemid);
@@ -301,8 +301,8 @@ namespace ExportWebTabDll
             double dpiX         = dpiFactor.X / 96.0;
             double dpiY         = dpiFactor.Y / 96.0;
 
-            waitDialog.Left     = (int)(Math.Floor(screenLeftTop.X / dpiX));
-            waitDialog.Top      = (int)(Math.Floor(screenLeftTop.Y / dpiY));
+            waitDialog.Left     = Math.Floor(screenLeftTop.X / dpiX);
+            waitDialog.Top      = Math.Floor(screenLeftTop.Y / dpiY);
 
             // When this window sits inside another Dialog, that parent is disabled. Otherwise this
             // window itself is disabled.

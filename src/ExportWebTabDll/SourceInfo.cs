@@ -173,12 +173,12 @@ namespace ExportWebTabDll
             BBurnt             = bBurnt;
 
             // Get file info by File System
-            System.IO.FileInfo FileInfo = new System.IO.FileInfo(sSourcePath);
+            System.IO.FileInfo fileInfo = new System.IO.FileInfo(sSourcePath);
             // Only FileNotFoundException is caught, and -1 then marks the size as unknown. That
             // value falls into the KB branch of GetSpaceAmtStr.
             try
             {
-                LngFileSize = FileInfo.Length;
+                LngFileSize = fileInfo.Length;
             }
             catch (FileNotFoundException) // this exception occur when cut off an removable device
             {

@@ -9,11 +9,6 @@ namespace ExportWebTabDll
     public class SourcesList: ObservableCollection<SourceInfo>
     {
 
-        #region properties
-
-
-        #endregion
-
         public SourcesList() { }
 
 
