@@ -58,13 +58,13 @@ namespace ExportPSPTabDll
 
         public void GetAddonFlag(out uint lFlag)
         {
-            ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).GetAddonFlag(out lFlag);
+            SaveEngine.m_ExportPSPTab.GetAddonFlag(out lFlag);
             return;
         }
 
         public void SetTotalTalmedorInfo(float fDur, int nTalmedorCount, ArrayList sFirstMvName)
         {
-            ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).SetTotalTalmedorDuration(fDur);
+            SaveEngine.m_ExportPSPTab.SetTotalTalmedorDuration(fDur);
             return;
         }
 
@@ -79,7 +79,7 @@ namespace ExportPSPTabDll
                     lCudaEnabled = 1;
 
 
-                ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).SetHardwareAcceleration(lCudaEnabled);
+                SaveEngine.m_ExportPSPTab.SetHardwareAcceleration(lCudaEnabled);
             }
 
             //If ctrl key is hold, don't check out because of JIRA_ID #9979
@@ -111,10 +111,10 @@ namespace ExportPSPTabDll
                 // The combo text passed here must match what GetDriveAt returned, since the engine
                 // receives the display string, not an index.
                 String sDriveText = ComboMemoryList.SelectedItem.ToString();
-                ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).SetDriveExportTo(sDriveText);
+                SaveEngine.m_ExportPSPTab.SetDriveExportTo(sDriveText);
                 // The false argument checks space before the video list is filled; StartExporting
                 // repeats the check with true once files are added.
-                bool bEnough = ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).EnoughSpaceCheck(false);
+                bool bEnough = SaveEngine.m_ExportPSPTab.EnoughSpaceCheck(false);
                 if (!bEnough)
                 {
                     MessageBox.Show(ExportPSPTabDll.Properties.Resources.ExportPSPTabDllNotEnoughSpaceText, m_sProductName);
@@ -125,18 +125,18 @@ namespace ExportPSPTabDll
             // The timer is stopped before saving even though it is never started in this class.
             m_timer.Stop();
 
-            ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).StoreSaveSettings();
+            SaveEngine.m_ExportPSPTab.StoreSaveSettings();
             return true;
         }
 
         public void GetSaveSettingsFile(out string sPath)
         {
-            sPath = ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).GetSaveSettingsFile();
+            sPath = SaveEngine.m_ExportPSPTab.GetSaveSettingsFile();
         }
 
         public void GetSaveExtension(out string sExtension)
         {
-            ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).GetTalmedorExtension(out sExtension);
+            SaveEngine.m_ExportPSPTab.GetTalmedorExtension(out sExtension);
         }
 
         public void GetWriterCLSID(out string sWriterCLSID)
@@ -147,9 +147,9 @@ namespace ExportPSPTabDll
 
         public void GetSaveFolder(out string sSaveFolder, out bool bArchive)
         {
-            ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).SetLCID((uint)System.Threading.Thread.CurrentThread.CurrentUICulture.LCID);
-            ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).SetLanguage((string)System.Threading.Thread.CurrentThread.CurrentUICulture.ThreeLetterWindowsLanguageName);
-            sSaveFolder = ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).GetSaveFolder();
+            SaveEngine.m_ExportPSPTab.SetLCID((uint)System.Threading.Thread.CurrentThread.CurrentUICulture.LCID);
+            SaveEngine.m_ExportPSPTab.SetLanguage(System.Threading.Thread.CurrentThread.CurrentUICulture.ThreeLetterWindowsLanguageName);
+            sSaveFolder = SaveEngine.m_ExportPSPTab.GetSaveFolder();
             // Exports from this tab are never archived.
             bArchive = false;
         }
@@ -183,21 +183,21 @@ namespace ExportPSPTabDll
                 return;
             }
             int ii = 0;
-            ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).ClearExportFiles();
+            SaveEngine.m_ExportPSPTab.ClearExportFiles();
             for (ii = 0; ii < nSize; ++ii)
             {
-                ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).AddExportFile((string)m_talmedorList[ii].ToString());
+                SaveEngine.m_ExportPSPTab.AddExportFile(m_talmedorList[ii].ToString());
             }
-            bool bEnough = ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).EnoughSpaceCheck(true);
+            bool bEnough = SaveEngine.m_ExportPSPTab.EnoughSpaceCheck(true);
             if (!bEnough)
             {
                 MessageBox.Show(ExportPSPTabDll.Properties.Resources.ExportPSPTabDllNotEnoughSpaceText, m_sProductName);
                 return;
             }
 
-            ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).StartExport();
+            SaveEngine.m_ExportPSPTab.StartExport();
 
-            int iError = ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).GetExportErrorCode();
+            int iError = SaveEngine.m_ExportPSPTab.GetExportErrorCode();
             // The dialog owner may be null if the tab is not inside a Dialog.
             Dialog diag = VisualTreeWalker.FindVisualParent<Dialog>(this);
             if (iError == 0)
@@ -214,7 +214,7 @@ namespace ExportPSPTabDll
 
         public void LogUsageProfile(uint nTalmedorCount, string bstFilePath)
         {
-            ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).LogUsageProfile(nTalmedorCount, bstFilePath);
+            SaveEngine.m_ExportPSPTab.LogUsageProfile(nTalmedorCount, bstFilePath);
 
             return;
         }
@@ -246,7 +246,7 @@ namespace ExportPSPTabDll
         {
             //Check whether got CUDA
             uint lAvailable = 0;
-            ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).CheckCuda(out lAvailable);
+            SaveEngine.m_ExportPSPTab.CheckCuda(out lAvailable);
             if (lAvailable == 0)
             {
                 //Got no CUDA
@@ -280,14 +280,14 @@ namespace ExportPSPTabDll
 
         private void btnImgLogo_Click(object sender, RoutedEventArgs e)
         {
-            Process oProcess_LinkGouTo = new Process();
-            ProcessStartInfo oProcessInfo_LinkGouTo = new ProcessStartInfo();
-            oProcessInfo_LinkGouTo.FileName = "http://vendor.example/campaign/1919";
-            oProcessInfo_LinkGouTo.UseShellExecute = true;
-            oProcessInfo_LinkGouTo.Verb = "open";
-            oProcessInfo_LinkGouTo.CreateNoWindow = false;
-            oProcess_LinkGouTo.StartInfo = oProcessInfo_LinkGouTo;
-            oProcess_LinkGouTo.Start();
+            Process oProcess = new Process();
+            ProcessStartInfo oProcessInfo = new ProcessStartInfo();
+            oProcessInfo.FileName = "http://vendor.example/campaign/1919";
+            oProcessInfo.UseShellExecute = true;
+            oProcessInfo.Verb = "open";
+            oProcessInfo.CreateNoWindow = false;
+            oProcess.StartInfo = oProcessInfo;
+            oProcess.Start();
             return;
         }
 
@@ -296,12 +296,12 @@ namespace ExportPSPTabDll
             // Clearing first keeps the list from accumulating duplicates on repeated calls.
             ComboMemoryList.Items.Clear();
 
-            ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).EnumDrives();
-            uint nDrives = ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).GetDrivesCount();
+            SaveEngine.m_ExportPSPTab.EnumDrives();
+            uint nDrives = SaveEngine.m_ExportPSPTab.GetDrivesCount();
 
             for (uint ii = 0; ii < nDrives; ++ii)
             {
-                string sDriveDisp = ((ExportPSPTabLib.IMVExportPSPTab)SaveEngine.m_ExportPSPTab).GetDriveAt(ii);
+                string sDriveDisp = SaveEngine.m_ExportPSPTab.GetDriveAt(ii);
                 ComboMemoryList.Items.Add(sDriveDisp);
             }
             // The last drive is selected by default; with zero drives this sets -1, which leaves
