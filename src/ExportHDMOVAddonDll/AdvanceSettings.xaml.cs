@@ -16,11 +16,11 @@ namespace ExportHDMOVAddonDll
         public AdvanceSettings()
         {
             InitializeComponent();
-            // Settings are loaded again in OnWindowLoaded.
+            // Settings are loaded again in OnWindowActivated.
             SaveEngine.m_ExportMOVHDEngine.LoadAdvancedSetting();
         }
 
-        void populateFrameSizeCombo()
+        void PopulateFrameSizeCombo()
         {
             ComboFrameSize.Items.Clear();
 
@@ -50,12 +50,12 @@ namespace ExportHDMOVAddonDll
             ComboFrameSize.SelectedIndex = (int)nIndex;
         }
 
-        private void OnWindowLoaded(object sender, EventArgs e)
+        private void OnWindowActivated(object sender, EventArgs e)
         {
             // This runs on every Activated event, so whenever the window regains focus the list is
             // rebuilt from the stored settings and an unsaved choice is reset.
             SaveEngine.m_ExportMOVHDEngine.LoadAdvancedSetting();
-            populateFrameSizeCombo();
+            PopulateFrameSizeCombo();
         }
 
         private void OnOKClicked(object sender, RoutedEventArgs e)
