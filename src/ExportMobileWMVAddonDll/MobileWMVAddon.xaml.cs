@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Ink;
 using System.Globalization;
-using ExportMobileWMVAddonDll;
 using ExportMobileWMVAddonDll.Properties;
 
 namespace ExportMobileWMVAddonDll
@@ -59,7 +58,7 @@ namespace ExportMobileWMVAddonDll
                 _numFInfoStrValFormat.NumberDecimalDigits = 2;
 
                 uint nVidWidth, nVidHeight;
-                // change frame size from 3:4 to 9:16 and vice versa
+                // change frame size from 4:3 to 16:9 and vice versa
                 if (nARInfo == 1)
                 {
                     SaveEngine.m_ExportMobileWMVEngine.GetDefaultWidth169(out nVidWidth);
