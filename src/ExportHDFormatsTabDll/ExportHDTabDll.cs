@@ -319,12 +319,10 @@ namespace ExportHDFormatsTabDll
                 Assembly usrAssm = Assembly.LoadFrom(sUIPath);
 
                 Type[] allTypes = usrAssm.GetExportedTypes();
-                int nAndList = 0;
-                // nAndList is 0, so GetLength(0) is the array's length.
-                for (int nListIndex = 0; nListIndex < allTypes.GetLength(nAndList); ++nListIndex)
+                for (int nListIndex = 0; nListIndex < allTypes.Length; ++nListIndex)
                 {
                     MethodInfo getInfo = allTypes[nListIndex].GetMethod("IsHDAddon");
-                    if (getInfo != null)//is tab
+                    if (getInfo != null)//is an HD add-on
                     {
                         // class of the form
                         object usrInstance = usrAssm.CreateInstance(allTypes[nListIndex].ToString());
@@ -390,7 +388,6 @@ namespace ExportHDFormatsTabDll
         /// </summary>
         private void usrCtrl_SettingsUpdated(object sender, System.EventArgs e)
         {
-            Toolbox.AddonUserControl ctrl = (Toolbox.AddonUserControl)sender;
             UpdateEstSize();
         }
         private void UpdateDisableOptions()
@@ -423,11 +420,11 @@ namespace ExportHDFormatsTabDll
         private void UpdateOptionUI(int i)
         {
             Object oInstance = m_OptionsList[i];
-            Type BeMonitoredType = oInstance.GetType();
-            MethodInfo BeMonitoredInfo = BeMonitoredType.GetMethod("InitSettings");
-            if (BeMonitoredInfo != null)
+            Type addonType = oInstance.GetType();
+            MethodInfo addonMethod = addonType.GetMethod("InitSettings");
+            if (addonMethod != null)
             {
-                BeMonitoredInfo.Invoke(oInstance, null);
+                addonMethod.Invoke(oInstance, null);
             }
         }
         /// <summary>
@@ -443,9 +440,9 @@ namespace ExportHDFormatsTabDll
                 for (int i = 0; i < nCnt; ++i)
                 {
                     Object oInstance = m_OptionsList[i];
-                    Type BeMonitoredType = oInstance.GetType();
+                    Type addonType = oInstance.GetType();
 
-                    MethodInfo setInfo = BeMonitoredType.GetMethod("SetTotalTalmedorDuration");
+                    MethodInfo setInfo = addonType.GetMethod("SetTotalTalmedorDuration");
                     if (setInfo != null)
                     {
                         object[] oParam = new object[1];
@@ -453,12 +450,12 @@ namespace ExportHDFormatsTabDll
                         setInfo.Invoke(oInstance, oParam);
                     }
 
-                    MethodInfo BeMonitoredInfo = BeMonitoredType.GetMethod("GetEstimateTalmedorSize");
-                    if (BeMonitoredInfo != null)
+                    MethodInfo addonMethod = addonType.GetMethod("GetEstimateTalmedorSize");
+                    if (addonMethod != null)
                     {
-                        Object oSize = BeMonitoredInfo.Invoke(oInstance, null);
+                        Object oSize = addonMethod.Invoke(oInstance, null);
                         double fsize = Convert.ToDouble(oSize);
-                        fsize = (double)(fsize / 1024.0 / 1024.0);
+                        fsize = fsize / 1024.0 / 1024.0;
                          System.Globalization.NumberFormatInfo fmtInfo = new System.Globalization.NumberFormatInfo();
                          fmtInfo.NumberDecimalDigits = 2;
                          string sMbSize = fsize.ToString("f", fmtInfo);
@@ -476,9 +473,9 @@ namespace ExportHDFormatsTabDll
                 for (int i = 0; i < nCnt; ++i)
                 {
                     Object oInstance = m_OptionsList[i];
-                    Type BeMonitoredType = oInstance.GetType();
+                    Type addonType = oInstance.GetType();
 
-                    MethodInfo setInfo = BeMonitoredType.GetMethod("SetTalmedorAspectInfo");
+                    MethodInfo setInfo = addonType.GetMethod("SetTalmedorAspectInfo");
                     if (setInfo != null)
                     {
                         object[] oParam = new object[1];
@@ -538,7 +535,7 @@ namespace ExportHDFormatsTabDll
 
             }
 
-            Type BeMonitoredType = oInstance.GetType();
+            Type addonType = oInstance.GetType();
 
             //set cuda
             if ((ChkCuda.IsVisible) && (ChkCuda.IsEnabled))
@@ -550,7 +547,7 @@ namespace ExportHDFormatsTabDll
                     uCudaSelected = 1;
                 }
 
-                MethodInfo checkCudaInfo = BeMonitoredType.GetMethod("SetHardwareAcceleration");
+                MethodInfo checkCudaInfo = addonType.GetMethod("SetHardwareAcceleration");
                 if (checkCudaInfo != null)
                 {
                     object[] oParam = new object[1];
@@ -560,11 +557,11 @@ namespace ExportHDFormatsTabDll
             }
 
             //call each addon to check 
-            MethodInfo BeMonitoredInfo = BeMonitoredType.GetMethod("CheckBeforeStartSave");
+            MethodInfo addonMethod = addonType.GetMethod("CheckBeforeStartSave");
             // An add-on without CheckBeforeStartSave blocks saving.
-            if (BeMonitoredInfo != null)
+            if (addonMethod != null)
             {
-                return (bool)BeMonitoredInfo.Invoke(oInstance, null);
+                return (bool)addonMethod.Invoke(oInstance, null);
             }
             else
                 return false;
@@ -594,15 +591,15 @@ namespace ExportHDFormatsTabDll
                 return;
             }
             Object oInstance = m_OptionsList[m_nSelectedOption];
-            Type BeMonitoredType = oInstance.GetType();
+            Type addonType = oInstance.GetType();
 
-            MethodInfo BeMonitoredInfo = BeMonitoredType.GetMethod("GetSaveSettingsFile");
-            if (BeMonitoredInfo != null)
+            MethodInfo addonMethod = addonType.GetMethod("GetSaveSettingsFile");
+            if (addonMethod != null)
             {
                 // Invoke copies the add-on's out value back into oParam, so oParam[0] holds the
                 // path after the call.
                 object[] oParam = new object[1];
-                BeMonitoredInfo.Invoke(oInstance, oParam);
+                addonMethod.Invoke(oInstance, oParam);
                 sPath = oParam[0].ToString();
             }
             else
@@ -633,12 +630,12 @@ namespace ExportHDFormatsTabDll
                 return;
             }
             Object oInstance = m_OptionsList[m_nSelectedOption];
-            Type BeMonitoredType = oInstance.GetType();
+            Type addonType = oInstance.GetType();
 
-            MethodInfo BeMonitoredInfo = BeMonitoredType.GetMethod("GetSaveExtension");
-            if (BeMonitoredInfo != null)
+            MethodInfo addonMethod = addonType.GetMethod("GetSaveExtension");
+            if (addonMethod != null)
             {
-                Object oExtension = BeMonitoredInfo.Invoke(oInstance, null);
+                Object oExtension = addonMethod.Invoke(oInstance, null);
                 sExtension = oExtension.ToString();
             }
             else
@@ -670,12 +667,12 @@ namespace ExportHDFormatsTabDll
             }
 
             Object oInstance = m_OptionsList[m_nSelectedOption];
-            Type BeMonitoredType = oInstance.GetType();
+            Type addonType = oInstance.GetType();
 
-            MethodInfo BeMonitoredInfo = BeMonitoredType.GetMethod("GetWriterCLSID");
-            if (BeMonitoredInfo != null)
+            MethodInfo addonMethod = addonType.GetMethod("GetWriterCLSID");
+            if (addonMethod != null)
             {
-                Object oExtension = BeMonitoredInfo.Invoke(oInstance, null);
+                Object oExtension = addonMethod.Invoke(oInstance, null);
                 sWriterCLSID = oExtension.ToString();
             }
             else
@@ -764,14 +761,14 @@ namespace ExportHDFormatsTabDll
         {
             if (nMediaCapacity >= (UInt64)1 << 30)
             {
-                double dCapSize = (double)((double)nMediaCapacity / (double)((UInt64)1 << 30));
+                double dCapSize = (double)nMediaCapacity / ((UInt64)1 << 30);
                 String sCap = String.Format("{0:0.0}", dCapSize);
                 sCap += Properties.Resources.ExportHDFormatsTabDllGBText;
                 return sCap;
             }
             if (nMediaCapacity >= (UInt64)1 << 20)
             {
-                int nCapSize = Convert.ToInt32((UInt64)nMediaCapacity / (UInt64)((UInt64)1 << 20));
+                int nCapSize = Convert.ToInt32(nMediaCapacity / ((UInt64)1 << 20));
                 String sCap = nCapSize.ToString(m_NumberFormatInfo);
                 sCap += Properties.Resources.ExportHDFormatsTabDllMBText;
                 return sCap;
