@@ -78,14 +78,14 @@ namespace ExportIPodTabDll
 
         private void btnImgLogo_Click(object sender, RoutedEventArgs e)
         {
-            var objOPI = new System.Diagnostics.Process();
+            var objProcess = new System.Diagnostics.Process();
             var objPSI = new System.Diagnostics.ProcessStartInfo();
             objPSI.FileName = @"http://videovendor.example/campaign/1919";
             objPSI.UseShellExecute = true;
             objPSI.Verb = "open";
             objPSI.CreateNoWindow = false;
-            objOPI.StartInfo = objPSI;
-            objOPI.Start();
+            objProcess.StartInfo = objPSI;
+            objProcess.Start();
         }
 
         private void SetupTimer()
@@ -103,10 +103,10 @@ namespace ExportIPodTabDll
             // them again.
             m_Timer.Stop();
 
-            uint m_nCudaFlag = 0x0;
-            iPodEngine.m_ExportIPodTab.CheckCuda(out m_nCudaFlag);
+            uint nCudaFlag = 0x0;
+            iPodEngine.m_ExportIPodTab.CheckCuda(out nCudaFlag);
             // A flag of zero means the engine reports no acceleration, so the option is hidden.
-            if (m_nCudaFlag == 0x0)
+            if (nCudaFlag == 0x0)
             {
                 // No Cuda
                 CudaPanel.Visibility = Visibility.Collapsed;
