@@ -298,8 +298,8 @@ namespace ExportWebTabDll
             // 144 DPI the factor is 1.5, so a screen X of 300 becomes Left 200.
             Point dpiFactor     = Utils.GetDPI(this);
 
-            double dpiX         = dpiFactor.X / 96.0;
-            double dpiY         = dpiFactor.Y / 96.0;
+            double dpiX         = dpiFactor.X / Utils.STANDARD_DPI;
+            double dpiY         = dpiFactor.Y / Utils.STANDARD_DPI;
 
             waitDialog.Left     = Math.Floor(screenLeftTop.X / dpiX);
             waitDialog.Top      = Math.Floor(screenLeftTop.Y / dpiY);

@@ -557,8 +557,8 @@ namespace ImportCamcorderDll
 			Point	pDPI = CSLogger.Utils.GetDPI(this);
 			// WPF layout uses 96-dpi units while the native preview window needs device pixels. At
 			// 144 dpi the scale is 1.5, so a 400-unit-wide grid becomes 600 pixels.
-			double	scaleX = pDPI.X / 96;
-			double	scaleY = pDPI.Y / 96;
+			double	scaleX = pDPI.X / CSLogger.Utils.STANDARD_DPI;
+			double	scaleY = pDPI.Y / CSLogger.Utils.STANDARD_DPI;
 
 			// logical pt to device pt
 			int left = (int)Math.Floor( pTransform.X * scaleX );
@@ -647,8 +647,7 @@ namespace ImportCamcorderDll
 			// This depends on the layout built in CreateListBoxItem, where the third child holds
 			// the full file path.
 			TextBox filepath = (TextBox)(stack.Children[2]);
-			string ret = filepath.Text;
-			return ret;			
+			return filepath.Text;			
 		}
 
 		private void UpdateTimePos()
@@ -1160,8 +1159,7 @@ namespace ImportCamcorderDll
 			}
 			else
 			{
-				string strNothing = "";
-				TapeInfoTextBlk.Text = strNothing;
+				TapeInfoTextBlk.Text = "";
 				
 				if( m_numIsUSB > 0 )
 				{
@@ -1195,9 +1193,8 @@ namespace ImportCamcorderDll
 				testFile.Delete();
 				return true;
 			}
-			catch(Exception ex)
+			catch(Exception)
 			{
-				ex.GetType();
 				System.Windows.MessageBox.Show(global::ImportCamcorderDll.Properties.Resources.ImportCamcorderDllErrorCaptureFailed +"\n"+ global::ImportCamcorderDll.Properties.Resources.ImportCamcorderDllErrorNoAccessRight, global::ImportCamcorderDll.Properties.Resources.ImportCamcorderDllMessageTitle);
 				return false;
 			}
@@ -1247,12 +1244,12 @@ namespace ImportCamcorderDll
 			Point scrPt = this.gridMainLayout.PointToScreen( new Point(0,0) );
 			
 			Point pointDPI = CSLogger.Utils.GetDPI(this);
-			double	scaleX = pointDPI.X / 96;
-			double	scaleY = pointDPI.Y / 96;
+			double	scaleX = pointDPI.X / CSLogger.Utils.STANDARD_DPI;
+			double	scaleY = pointDPI.Y / CSLogger.Utils.STANDARD_DPI;
 
 			// device pt to logical pt
-			waitDialog.Left = (float)(int)Math.Floor(scrPt.X / scaleX);
-			waitDialog.Top = (float)(int)Math.Floor(scrPt.Y / scaleY);
+			waitDialog.Left = Math.Floor(scrPt.X / scaleX);
+			waitDialog.Top = Math.Floor(scrPt.Y / scaleY);
 
 			if( scaleX > 1 || scaleY > 1 )
 			{
@@ -1713,10 +1710,10 @@ namespace ImportCamcorderDll
 					if( m_numVideoDevices > 0 && m_strCurrentVideoDevice != "" && m_strCurrentVideoDevice != null )
 					{
 						string	strSavePath = "";
-						int indexOfSlash3 = strSaveFolder.LastIndexOf("\\");
+						int indexOfSlash = strSaveFolder.LastIndexOf("\\");
 						// The folder part of the full target path is used for the write-access
 						// check.
-						strSavePath = strSaveFolder.Substring(0, indexOfSlash3 );
+						strSavePath = strSaveFolder.Substring(0, indexOfSlash );
 
 						// check access rights in the directory
 						if (!CheckFolderAccessLevel(strSavePath))
@@ -1728,7 +1725,7 @@ namespace ImportCamcorderDll
 						if( System.IO.File.Exists(strSaveFolder) )
 						{
 							string strNextCapture = m_ImportCamcorderAddon.GetFileNameToCapture( strSaveFolder );
-							string FilenameOnly;
+							string strFilenameOnly;
 
 							int indexOfFilename = strNextCapture.LastIndexOf("\\");
 							if(indexOfFilename <0)
@@ -1738,17 +1735,17 @@ namespace ImportCamcorderDll
 
 							if(indexOfFilename >0)
 							{
-								FilenameOnly = strNextCapture.Substring(indexOfFilename+1, strNextCapture.Length - indexOfFilename-1);
+								strFilenameOnly = strNextCapture.Substring(indexOfFilename+1, strNextCapture.Length - indexOfFilename-1);
 							}
 							else
 							{
-								FilenameOnly = CAPTUREFILENAME;
+								strFilenameOnly = CAPTUREFILENAME;
 							}
 							
-							System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show( global::ImportCamcorderDll.Properties.Resources.ImportCamcorderDllErrorFileExistFormat(strSaveFolder, FilenameOnly), global::ImportCamcorderDll.Properties.Resources.ImportCamcorderDllErrorFileExistTitle, System.Windows.MessageBoxButton.OKCancel );
+							System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show( global::ImportCamcorderDll.Properties.Resources.ImportCamcorderDllErrorFileExistFormat(strSaveFolder, strFilenameOnly), global::ImportCamcorderDll.Properties.Resources.ImportCamcorderDllErrorFileExistTitle, System.Windows.MessageBoxButton.OKCancel );
 							if( result == System.Windows.MessageBoxResult.OK )
 							{
-								FilenameTextBx.Text = FilenameOnly;
+								FilenameTextBx.Text = strFilenameOnly;
 								strSaveFolder = strNextCapture;
 								
 								int retValue = -1;
@@ -1936,9 +1933,9 @@ namespace ImportCamcorderDll
 			{
 				// Get image path from image-object
 				Image img = (Image)(item.Children[0]);
-				BitmapImage BmImg = (BitmapImage)(img.Source);
+				BitmapImage bmImg = (BitmapImage)(img.Source);
 				string sImgPath;
-				Uri uriPath = BmImg.UriSource;
+				Uri uriPath = bmImg.UriSource;
 				sImgPath = uriPath.OriginalString;
 				
 				// detach the image
